@@ -1,0 +1,239 @@
+using ElvoNex.Pharmacy.Models;
+using ElvoNex.Pharmacy.Service.Models;
+using ElvoNex.Pharmacy.Service.PrescriptionManagementService;
+using ElvoNex.Pharmacy.Service.Utility;
+using SSM.DatabaseManager;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+
+namespace ElvoNex.Pharmacy.Service.Manager
+{
+    /// <summary>
+    /// Sends unsent prescriptions to the insurer's service. Loaded prescriptions are cached by row
+    /// Id and stay cached until a send attempt gets a response, so a send that throws is tried
+    /// again on a later call.
+    /// </summary>
+    public class SalamatInsuranceManager : BaseManager
+    {
+        private static SalamatInsuranceManager _current;
+        public static SalamatInsuranceManager Current
+        {
+            get
+            {
+                if (_current == null)
+                {
+                    _current = new SalamatInsuranceManager();
+                }
+                return _current;
+            }
+        }
+        /// <summary>
+        /// Keyed by the SalamatInsurancePrescriptions row Id, not by PrescriptionId. It lives
+        /// across calls, so entries that failed with an exception are sent again.
+        /// </summary>
+        private Dictionary<long, PESTEDTOPrescriptionInfo> SalamatPrescriptionDic
+        {
+            get;
+            set;
+        }
+        private List<long> SalamatInsuranceDeletedItem;
+        private SalamatInsuranceSetting SalamatSetting
+        {
+            get;
+            set;
+        }
+
+        public SalamatInsuranceManager()
+        {
+            SalamatPrescriptionDic = new Dictionary<long, PESTEDTOPrescriptionInfo>();
+        }
+
+        public void CheckRerquest()
+        {
+            long id = 0;
+            try
+            {
+                // Each Single below throws if its setting is missing or duplicated. The catch then
+                // logs 1402 and nothing is sent this round.
+                var lst = GeneralSetting.GetByParameter("HIO_");
+                if (lst.Count > 0)
+                {
+                    SalamatSetting = new SalamatInsuranceSetting
+                    {
+                        MedicalNo = lst.Single(x => x.Parameter == "HIO_NezamNo").Value,
+                        UserId = lst.Single(x => x.Parameter == "HIO_UserId").Value,
+                        Password = lst.Single(x => x.Parameter == "HIO_Password").Value,
+                        TerminalId = int.Parse(lst.Single(x => x.Parameter == "HIO_TerminalId").Value.ToString()),
+                        AuthenticationServiceAddress = lst.Single(x => x.Parameter == "HIO_WS_AuthenticationService").Value,
+                        PrescriptionManagementServiceAddress = lst.Single(x => x.Parameter == "HIO_WS_PrescriptionManagementService").Value,
+                        TokenId = lst.Any(x => x.Parameter == "HIO_TokenId" && !string.IsNullOrEmpty(x.Value)) ? lst.Single(x => x.Parameter == "HIO_TokenId").Value : string.Empty,
+                    };
+                    // GetSalamaInsuranceToken only writes the new token to the settings.
+                    // SalamatSetting.TokenId keeps its old value until the next call rebuilds it.
+                    if (lst.Any(x => x.Parameter == "HIO_TokenRequest" && x.Value == "1") || string.IsNullOrEmpty(SalamatSetting.TokenId))
+                    {
+                        GetSalamaInsuranceToken();
+                    }
+                    Thread.Sleep(10000);
+                }
+                else
+                {
+                    // With no HIO_ settings there is nothing to send, so the caller waits longer
+                    // before trying again.
+                    Thread.Sleep(50000);
+                    return;
+                }
+            }
+
+            catch (Exception ex)
+            {
+                EventLog.WriteEntry(ServiceName, "Salamat Insurance Request Error : " + ex.Message, EventLogEntryType.Error, 1402);
+                return;
+            }
+
+            try
+            {
+                SelectTransaction<SalamatInsurancePrescriptions> select = new SelectTransaction<SalamatInsurancePrescriptions>();
+                select.AddFilter(c => c.SendStatus, 0, SearchOperators.Equal);
+                if (SalamatPrescriptionDic.Count > 0)
+                {
+                    select.AddFilter(c => c.PrescriptionId, SalamatPrescriptionDic.Keys, SearchOperators.CompareToList);
+                }
+                select.Fetch();
+                // Reset on every call. Only keys that got a service response are added below.
+                SalamatInsuranceDeletedItem = new List<long>();
+                foreach (var item in select.Entities)
+                {
+                    id = item.Id;
+                    var rs = Transactions.Current.Fetch<PESTEDTOPrescriptionInfo, PESTEDTOSubscriptionInfo>(
+                        "sp_SIOGetPrescriptionByID", System.Data.CommandType.StoredProcedure, new System.Data.SqlClient.SqlParameter("@PrescriptionId", item.PrescriptionId));
+
+                    // First throws if the procedure returns no prescription row. That ends loading
+                    // for the rest of this batch, but rows already added stay cached.
+                    var pres = rs.Result1.First();
+                    pres.subscriptions = rs.Result2.ToArray();
+                    // Add throws on a key that is already cached. The catch logs that row's Id and
+                    // skips the remaining rows.
+                    SalamatPrescriptionDic.Add(item.Id, pres);
+                }
+            }
+            catch (Exception ex)
+            {
+                EventLog.WriteEntry(ServiceName, "Salamat Insurance Add Prescriptions to Dictionary Error : " + ex.Message + "\n Id = " + id
+                    , EventLogEntryType.Error, 1403);
+            }
+
+            // Declared outside the loop so the catch and finally blocks can reach the row being
+            // sent.
+            PrescriptionManagementService.PrescriptionManagementService pm = null;
+            SalamatInsurancePrescriptions obj = null;
+
+            foreach (var item in SalamatPrescriptionDic)
+            {
+                try
+                {
+                    obj = new SalamatInsurancePrescriptions { Id = item.Key };
+                    obj.SendDate = DateTime.Now;
+                    pm = new PrescriptionManagementService.PrescriptionManagementService
+                    {
+                        Url = SalamatSetting.PrescriptionManagementServiceAddress
+                    };
+                    // A negative result means the service rejected the prescription and is stored
+                    // as the error code. Zero or more is stored as ResultId.
+                    var res = pm.doRecieptPrescription("", SalamatSetting.TerminalId, true, SalamatSetting.TokenId, -1, true, item.Value);
+                    if (res.result < 0)
+                    {
+                        obj.SendStatus = PrescriptionStatus.SendUnsuccessful;
+                        obj.ErrorCode = res.result.ToString();
+                        obj.ErrorMessage = res.resultMessage;
+                        
+                    }
+                    else
+                    {
+                        obj.SendStatus = PrescriptionStatus.SendSuccessful;
+                        obj.ResultId = res.result;
+                        obj.ErrorMessage = res.resultMessage;
+                    }
+                    // Reached only when the service answered. If the call throws, the entry stays
+                    // cached for a retry.
+                    SalamatInsuranceDeletedItem.Add(item.Key);
+                }
+                catch (Exception ex)
+                {
+                    obj.SendDate = DateTime.Now;
+                    obj.SendStatus = PrescriptionStatus.SendUnsuccessful;
+                    obj.ErrorMessage = ex.Message;
+                    EventLog.WriteEntry(ServiceName, "Salamat Insurance Send Prescription to WebService Error  " + ex.Message,
+                        EventLogEntryType.Error, 1404);
+                }
+                finally
+                {
+                    // Written for every prescription, whatever the outcome.
+                    EventLog.WriteEntry(ServiceName, "PrescriptionManagementService URL Address has no error",
+                        EventLogEntryType.Information, 1405);
+                    // In finally so the send date and status are saved for both the answered and
+                    // the thrown paths.
+                    obj.Update();
+                }
+
+            }
+            // Rebuilt rather than removed in place, because changing a dictionary while it is
+            // enumerated throws.
+            SalamatPrescriptionDic = SalamatPrescriptionDic.Where(c => !SalamatInsuranceDeletedItem.Any(del => del == c.Key))
+                .ToDictionary(c => c.Key, c => c.Value);
+        }
+
+        /// <summary>
+        /// Stores a new token in HIO_TokenId. If getToken fails, the exception text is stored there
+        /// instead. The setting is then non-empty, so only HIO_TokenRequest = "1" triggers another
+        /// request.
+        /// </summary>
+        public void GetSalamaInsuranceToken()
+        {
+            try
+            {
+                AuthenticationService.AuthenticationService authService = new AuthenticationService.AuthenticationService();
+                authService.Url = SalamatSetting.AuthenticationServiceAddress;
+                GeneralSetting.InsertOrUpdate("HIO_TokenId",
+                    authService.getToken(Convert.ToInt32(SalamatSetting.TerminalId), true, SalamatSetting.UserId, SalamatSetting.Password));
+
+                EventLog.WriteEntry(ServiceName, "Get Salamat Token ID Successed  : ", EventLogEntryType.Information, 1406);
+                return;
+            }
+            catch (Exception ex)
+            {
+                GeneralSetting.InsertOrUpdate("HIO_TokenId", ex.Message);
+                EventLog.WriteEntry(ServiceName, "Get Salamat Token ID Error  : " + ex.Message, EventLogEntryType.Error, 1407);
+                return;
+            }
+            finally
+            {
+                EventLog.WriteEntry(ServiceName, "authenticateService URL Address has no error",
+                    EventLogEntryType.Information, 1408);
+                // Runs on success and on failure, so a failed token request is not repeated
+                // through the request flag.
+                SetStopWaitingSalamatInsurance();
+            }
+        }
+
+        /// <summary>
+        /// Clears both flags. A failure is only logged, so the flags may stay set.
+        /// </summary>
+        private void SetStopWaitingSalamatInsurance()
+        {
+            try
+            {
+                GeneralSetting.InsertOrUpdate("HIO_TokenRequest", "0");
+                GeneralSetting.InsertOrUpdate("HIO_WaitingStatus", "0");
+            }
+
+            catch (Exception ex)
+            {
+                EventLog.WriteEntry(ServiceName, "Set Stop Waiting Salamat Insurance Error : " + ex.Message, EventLogEntryType.Error, 1409);
+            }
+        }
+    }
+}
