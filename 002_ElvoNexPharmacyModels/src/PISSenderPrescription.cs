@@ -15,7 +15,9 @@ namespace ElvoNex.Pharmacy.Models
             Unchecked,
             Unsent,
             Send,
-            Error
+            Error,
+            SUCCESSFUL = Send,
+            FAILURE = Error
         }
 
         [PrimaryKey]
@@ -126,6 +128,9 @@ namespace ElvoNex.Pharmacy.Models
         Unsent,
         Received,
         UndefinedCode,
-        Error
+        Error,
+        FULFILLED = Received,
+        NOT_FOUND = UndefinedCode,
+        ERROR = Error
     }
 }
