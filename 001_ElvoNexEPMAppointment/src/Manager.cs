@@ -7,6 +7,7 @@ using ElvoNex.Pharmacy.Models;
 using System.Configuration;
 using ElvoNex.Pharmacy.Models.Pyramid;
 using ElvoNex.EPM.Appointment.Domain;
+using Setting = ElvoNex.EPM.Appointment.Domain.Setting;
 
 namespace ElvoNex.EPM.Appointment
 {

@@ -1,4 +1,5 @@
 using ElvoNex.EPM.Appointment.Others;
+using ElvoNex.EPM.Appointment.PubliClass;
 using ElvoNex.Pharmacy.Models;
 using System;
 using System.Diagnostics;

@@ -184,3 +184,67 @@ BEGIN
   SELECT d.* FROM PISPyramidPrescriptionDetail d WHERE d.PrescriptionId = PrescriptionId;
 END //
 DELIMITER ;
+
+CREATE TABLE SalamatInsurancePrescriptions (
+  Id BIGINT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  PrescriptionId DECIMAL(18, 0) NOT NULL,
+  SendStatus INT NOT NULL DEFAULT 0,
+  SendDate DATETIME NULL,
+  ErrorCode VARCHAR(50) NULL,
+  ErrorMessage VARCHAR(2000) NULL,
+  ResultId BIGINT NULL
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE DrugCoding (
+  Id INT NOT NULL PRIMARY KEY,
+  IRCCode VARCHAR(50) NULL,
+  GTINCode VARCHAR(50) NULL,
+  GenericCode VARCHAR(50) NULL,
+  ERXCode VARCHAR(50) NULL,
+  ATCCode VARCHAR(50) NULL,
+  EnName VARCHAR(500) NULL,
+  FaName VARCHAR(500) NULL,
+  GenericName VARCHAR(500) NULL,
+  ProduceCompanyId INT NOT NULL DEFAULT 0,
+  Scope INT NOT NULL DEFAULT 0
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE InsuranceOrganizations (
+  Id INT NOT NULL PRIMARY KEY,
+  Name VARCHAR(200) NULL,
+  LastUpdate DATETIME NOT NULL,
+  LastUpdateApplied DATETIME NULL
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE DrugPriceDescriptions (
+  Id INT NOT NULL PRIMARY KEY,
+  Description VARCHAR(2000) NULL,
+  InsuranceOrgCode INT NOT NULL
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE DrugPrices (
+  Id BIGINT NOT NULL PRIMARY KEY,
+  NationalCode VARCHAR(50) NULL,
+  DrugCode VARCHAR(50) NULL,
+  BrandCode VARCHAR(50) NULL,
+  OrgCode INT NOT NULL DEFAULT 0,
+  InsuranceOrgCode INT NOT NULL,
+  Price DECIMAL(18, 2) NOT NULL DEFAULT 0,
+  PatientPercent DECIMAL(18, 2) NOT NULL DEFAULT 0,
+  GenericName VARCHAR(500) NULL,
+  `Condition` VARCHAR(2000) NULL,
+  Dosage VARCHAR(200) NULL,
+  Form VARCHAR(200) NULL
+) DEFAULT CHARSET = utf8mb4;
+
+DELIMITER //
+-- The pharmacy's prescription as Salamat Insurance takes it, then its drugs.
+CREATE PROCEDURE sp_SIOGetPrescriptionByID(IN PrescriptionId DECIMAL(18, 0))
+BEGIN
+  SELECT p.Id AS prescriptionId, p.NationalCode AS nationalCode, p.PrescriberCode AS physicianMedicalNo,
+         DATE_FORMAT(p.AdmissionDateTime, '%Y-%m-%d') AS prescriptionDate
+    FROM PISPyramidPrescription p WHERE p.Id = PrescriptionId;
+  SELECT d.IRC AS drugCode, d.TotalNumber AS count, d.PatientCost + d.InsuranceCost AS price
+    FROM PISPyramidPrescriptionDetail d WHERE d.PrescriptionId = PrescriptionId;
+END //
+DELIMITER ;

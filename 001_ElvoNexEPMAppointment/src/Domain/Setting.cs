@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using ElvoNex.Pharmacy.Models;
 using ElvoNex.Pharmacy.Models.Pyramid;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +15,7 @@ namespace ElvoNex.EPM.Appointment.Domain
         {
             string json = JsonConvert.SerializeObject(this);
             // The key must match the one Load reads; the public field is serialized too.
-            GeneralSetting.Save("EPA_Setting", json);
+            GeneralSetting.InsertOrUpdate("EPA_Setting", json);
         }
 
         /// <summary>
@@ -23,7 +24,7 @@ namespace ElvoNex.EPM.Appointment.Domain
         /// <returns>Setting object that returned by loading json string value</returns>
         public static Setting Load()
         {
-            List<GeneralSetting> setting = GeneralSetting.Get("EPA_Setting");
+            List<GeneralSetting> setting = GeneralSetting.GetByParameter("EPA_Setting");
             // With no saved entry, callers get null rather than a default Setting.
             if (setting == null || !setting.Any() || setting.Count == 0)
             {

@@ -6,10 +6,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ElvoNex.EPM.Appointment.Domain;
+using ElvoNex.EPM.Appointment.PubliClass;
 using ElvoNex.EPM.Appointment.Properties;
 using ElvoNex.Pharmacy.Models;
 using ElvoNex.Pharmacy.Models.Manager;
 using ElvoNex.Pharmacy.Models.Pyramid;
+using Setting = ElvoNex.EPM.Appointment.Domain.Setting;
 namespace ElvoNex.EPM.Appointment.Others {
 	public partial class frmSetting : frmBase {
 		public frmSetting() {

@@ -7,6 +7,7 @@ using System.ServiceProcess;
 using System.Threading;
 using Microsoft.Win32;
 using ElvoNex.Pharmacy.Service.Manager;
+using ElvoNex.Pharmacy.Models;
 using ElvoNex.Pharmacy.Service.Models;
 using SSM.DatabaseManager;
 

@@ -1,7 +1,6 @@
 using ElvoNex.Pharmacy.Models;
 using ElvoNex.Pharmacy.Service.Models;
 using ElvoNex.Pharmacy.Service.PrescriptionManagementService;
-using ElvoNex.Pharmacy.Service.Utility;
 using SSM.DatabaseManager;
 using System;
 using System.Collections.Generic;

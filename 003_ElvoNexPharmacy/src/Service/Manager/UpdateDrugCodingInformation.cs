@@ -1,4 +1,5 @@
 using System.Linq;
+using ElvoNex.Pharmacy.Models;
 using ElvoNex.Pharmacy.Service.Models;
 
 namespace ElvoNex.Pharmacy.Service.Manager

@@ -1,3 +1,4 @@
+using ElvoNex.Pharmacy.Models;
 using ElvoNex.Pharmacy.Service.Models;
 using ElvoNex.Pharmacy.Service.ElvoNexSync;
 using System;
