@@ -58,7 +58,9 @@ namespace ElvoNex.Tests
             Directory.CreateDirectory(home);
             try
             {
-                Assert.Contains("\"تنظِمات ديتابيس\"", WindowsOf(exe, home));
+                var first = WindowsOf(exe, home, 2);
+                Assert.Contains("\"تنظِمات ديتابيس\"", first);
+                Assert.Contains("\"مديريت نسخه الکترونيک\"", first);
 
                 var folder = Path.Combine(home, ".local/share/ElvoNex", "ElvoNex.EPM.Appointment.exe_Url_" +
                     string.Concat(SHA1.Create().ComputeHash(Encoding.UTF8.GetBytes(new Uri(exe).AbsoluteUri)).Select(b => b.ToString("x2"))));
@@ -261,23 +263,25 @@ namespace ElvoNex.Tests
         }
 
         /// <summary>
-        /// The titles of the windows the kiosk shows when started with the given home folder.
+        /// The titles of the windows the kiosk shows when started, once or more, with the given home
+        /// folder, through the runtime named after it as the README starts it.
         /// </summary>
-        private static string WindowsOf(string exe, string home)
+        private static string WindowsOf(string exe, string home, int copies = 1)
         {
-            var info = new ProcessStartInfo("mono", $"\"{exe}\"") { UseShellExecute = false };
+            var runtime = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../001_ElvoNexEPMAppointment/bin/Debug/ElvoNex.EPM.Appointment");
+            var info = new ProcessStartInfo(runtime, $"\"{exe}\"") { UseShellExecute = false };
             info.EnvironmentVariables["HOME"] = home;
-            using (var process = Process.Start(info))
+            var processes = Enumerable.Range(0, copies).Select(i => { var p = Process.Start(info); Thread.Sleep(8000); return p; }).ToList();
+            var tree = new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true };
+            using (var xwininfo = Process.Start(tree))
             {
-                Thread.Sleep(8000);
-                var tree = new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true };
-                using (var xwininfo = Process.Start(tree))
+                var windows = xwininfo.StandardOutput.ReadToEnd();
+                foreach (var process in processes.Where(p => !p.HasExited))
                 {
-                    var windows = xwininfo.StandardOutput.ReadToEnd();
                     process.Kill();
                     process.WaitForExit();
-                    return windows;
                 }
+                return windows;
             }
         }
 

@@ -87,12 +87,16 @@ namespace ElvoNex.Tests
             Service().Start();
             Assert.True(Running());
             var oldService = ProcessesIn(folder).Single();
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ElvoNex.PIS.Manager.exe"), Path.Combine(folder, "ElvoNex.PIS.Manager.exe"));
+            var oldManager = Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../005_ElvoNexPISManager/bin/Debug/ElvoNex.PIS.Manager"),
+                "\"" + Path.Combine(folder, "ElvoNex.PIS.Manager.exe") + "\"");
 
             var (log, closeShown) = Update();
 
             Assert.True(closeShown, log);
             Assert.True(Running());
             Assert.DoesNotContain(oldService, ProcessesIn(folder));
+            Assert.True(oldManager.WaitForExit(10000));
             foreach (var file in new[] { "ElvoNex.Pharmacy.Service.exe", "ElvoNex.PIS.Manager.exe", "ElvoNex.Pharmacy.Domain.dll", "PIS_OperationalMode_2_KeyA3.dll" })
                 Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file)), File.ReadAllBytes(Path.Combine(folder, file)));
             Assert.True(File.Exists(Path.Combine(folder, "BPJWSSecDN4_5_2_64_1.dll")) && File.Exists(Path.Combine(folder, "nPKTB.dll")) && File.Exists(Path.Combine(folder, "Ionic.Zip.dll")));
