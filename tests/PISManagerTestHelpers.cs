@@ -1,7 +1,6 @@
 using ElvoNex.PIS.Manager;
 using ElvoNex.Pharmacy.Models;
 using System;
-using System.Diagnostics;
 using System.IO;
 
 namespace ElvoNex.Tests
@@ -32,22 +31,6 @@ namespace ElvoNex.Tests
             TestDatabase.Execute("INSERT IGNORE INTO MedicationTerminology (Code, Type, Term, PersianMeaning) VALUES ('1', 1, 'TAMIN', 'تامین اجتماعی'), ('11', 2, 'TAMIN_BOX', 'صندوق')");
             PISManager.Current._sdk.URL_SepasNode = Url;
             return PISManager.Current;
-        }
-
-        /// <summary>
-        /// Starts the sync server stand-in, answering from the given XML, and points the sync
-        /// calls at it.
-        /// </summary>
-        public static Process StartSyncServer(string terminologyXml)
-        {
-            string data = Path.Combine(Folder, "sync");
-            Directory.CreateDirectory(data);
-            File.WriteAllText(Path.Combine(data, "GetMedicationTerminology.xml"), terminologyXml);
-            string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(PISNode).Assembly.CodeBase).LocalPath), "../../../stubs/WebServices/bin/Debug/WebServices.exe");
-            var server = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" http://127.0.0.1:8735/ \"" + data + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-            server.StandardOutput.ReadLine();
-            ElvoNexSyncService.Address = "http://127.0.0.1:8735/ElvoNexSync";
-            return server;
         }
 
         public static void Write(string name, string json)

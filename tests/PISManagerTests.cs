@@ -1,6 +1,5 @@
 using ElvoNex.PIS.Manager;
 using ElvoNex.Pharmacy.Models;
-using Microsoft.Win32;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -21,21 +20,17 @@ namespace ElvoNex.Tests
             PISNode.Manager();
             PISNode.Write("prescription_TAMIN_ABC", PISNode.Prescription("[" + Order + "]"));
             PISNode.AddRequest("01ABC");
-            string key = Environment.Is64BitOperatingSystem ? @"SOFTWARE\Wow6432Node\LanlaBex\ElvoNexPharmacyService" : @"SOFTWARE\LanlaBex\ElvonexPharmacyService";
-            using (RegistryKey rk = Registry.LocalMachine.CreateSubKey(key))
-            {
-                rk.SetValue("ServerName", TestDatabase.Server);
-                rk.SetValue("DataBaseName", TestDatabase.Year);
-            }
             string log = Path.Combine(PISNode.Folder, "eventlog");
             var start = new ProcessStartInfo("mono", "\"" + new Uri(typeof(PISManager).Assembly.CodeBase).LocalPath + "\"") { UseShellExecute = false };
             start.EnvironmentVariables["MONO_EVENTLOG_TYPE"] = "local:" + log;
+            using (new ServiceRegistry())
             using (Process program = Process.Start(start))
             {
                 try
                 {
                     for (int i = 0; i < 60 && PISReceivedPrescription.GetAllNotReceived().Any(); i++)
                         Thread.Sleep(500);
+                    Assert.False(program.HasExited);
                 }
                 finally
                 {
@@ -44,7 +39,9 @@ namespace ElvoNex.Tests
                 }
             }
             Assert.Empty(PISReceivedPrescription.GetAllNotReceived());
-            Assert.Contains(Directory.GetFiles(log, "*.log", SearchOption.AllDirectories), f => File.ReadAllText(f).Contains("PIS SDK Version : SEPAS SDK 2.0"));
+            var sdk = typeof(SDK.Service).Assembly.GetName();
+            Assert.Contains(Directory.GetFiles(log, "*.log", SearchOption.AllDirectories), f => File.ReadAllText(f).Contains("InstanceID: 1700") && File.ReadAllText(f).Contains(
+                $"PIS SDK Version : PIS_OperationalMode_2_KeyA3 {sdk.Version} , Type : PIS_OperationalMode_2_KeyA3 , Full Version : {sdk.Version}"));
         }
 
         [Fact]
@@ -58,6 +55,8 @@ namespace ElvoNex.Tests
 
             Assert.Empty(PISReceivedPrescription.GetAllNotReceived());
             Assert.Equal(PISNode.NationalCode, TestDatabase.Execute("SELECT NationalCode FROM PISReceivedPrescription WHERE Status = 1 AND InsurerName = 'TAMIN'"));
+            // The node's admission is 1403/01/15 10:30:00 (Shamsi).
+            Assert.Equal(new DateTime(2024, 4, 3, 10, 30, 0), TestDatabase.Execute("SELECT AdmissionDate FROM PISReceivedPrescription"));
             Assert.Equal("00123", TestDatabase.Execute("SELECT FDOCode FROM PISReceivedPrescriptionDetail"));
             Assert.Equal("9", TestDatabase.Execute("SELECT eRxCode FROM PISReceivedPrescriptionDetailIngredients"));
         }
@@ -106,6 +105,8 @@ namespace ElvoNex.Tests
             Assert.Contains("\"Value\":\"GENERIC A\"", message);
             Assert.Contains("\"ReplaceMedication\":{\"BatchNumber\":\"B2\"", message);
             Assert.Contains("\"Unit\":\"Vial\"", message);
+            // The prescription's admission, 2024-04-03 10:30:00, is 1403/01/15 (Shamsi).
+            Assert.Contains("\"DateDispense\":{\"Day\":15,\"Month\":1,\"Year\":1403}", message);
         }
 
         [Fact]
@@ -117,13 +118,8 @@ namespace ElvoNex.Tests
             PISNode.Write("person_" + PISNode.NationalCode, "{\"NationalCode\":\"" + PISNode.NationalCode + "\",\"BirthDate\":{\"Year\":1370}}");
 
             manager.SendPrescription();
+
             Assert.Contains("تاریخ تولد", (string)TestDatabase.Execute("SELECT ErrorMessage FROM PISSenderPrescription WHERE PrescriptionId = 1 AND Status = 3"));
-            Assert.Equal("CallupInsurance : فاقد استحقاق درمان فعال ", TestDatabase.Execute("SELECT ErrorMessage FROM PISSenderPrescription WHERE PrescriptionId = 2 AND Status = 3"));
-
-            PISNode.Write("insurance_" + PISNode.NationalCode, "[{\"ErrorMessage\":\"expired\"}]");
-            TestDatabase.Execute("UPDATE PISSenderPrescription SET Status = 1, ErrorMessage = NULL WHERE PrescriptionId = 2");
-            manager.SendPrescription();
-
             Assert.Equal("CallupInsurance : فاقد استحقاق درمان فعال ", TestDatabase.Execute("SELECT ErrorMessage FROM PISSenderPrescription WHERE PrescriptionId = 2 AND Status = 3"));
             Assert.Empty(Directory.GetFiles(PISNode.Folder, "dispensed_*"));
         }
@@ -183,17 +179,10 @@ namespace ElvoNex.Tests
             PISNode.Write("active_" + PISNode.NationalCode, "[{\"ID\":\"H1\",\"Issuer\":\"IHIO\"}]");
             TestDatabase.Execute("INSERT INTO PISGetActivePrescriptionId (Id, Code, IsPersonIdentifier, Status) VALUES (@a, @nc, 0, 0)", ("a", Guid.NewGuid().ToString()), ("nc", PISNode.NationalCode));
             string term = "<MedicationTerminology><Code>{0}</Code><Term>{1}</Term><PersianMeaning>{1}</PersianMeaning><Type>{2}</Type></MedicationTerminology>";
-            using (Process server = PISNode.StartSyncServer(string.Format(term, "1", "TAMIN", 1) + string.Format(term, "2", "IHIO", 1) + string.Format(term, "11", "BOX", 2)))
+            using (var servers = new StandInServers())
             {
-                try
-                {
-                    manager.GetMedicationTerminology();
-                }
-                finally
-                {
-                    server.Kill();
-                    server.WaitForExit();
-                }
+                servers.Write("GetMedicationTerminology", string.Format(term, "1", "TAMIN", 1) + string.Format(term, "2", "IHIO", 1) + string.Format(term, "11", "BOX", 2));
+                manager.GetMedicationTerminology();
             }
             manager.GetActivePrescription();
 

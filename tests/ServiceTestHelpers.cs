@@ -38,7 +38,6 @@ namespace ElvoNex.Tests
         {
             _server.Kill();
             _server.WaitForExit();
-            ElvoNexSyncService.Address = Url + "ElvoNexSync";
         }
 
         /// <summary>

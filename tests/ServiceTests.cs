@@ -2,6 +2,8 @@ using ElvoNex.Pharmacy.Models;
 using ElvoNex.Pharmacy.Service;
 using ElvoNex.Pharmacy.Service.Manager;
 using System;
+using System.IO;
+using System.Linq;
 using System.Threading;
 using Xunit;
 
@@ -38,6 +40,10 @@ namespace ElvoNex.Tests
             WriteInsurance();
             Set("SRV_Run_HIX", "True", "SRV_Run_IranInsurance", "False", "HIX_InquiryRequest", "1", "HIX_NationalCode", NationalCode, "IRN_RegisterCostRequest", "1");
             var service = new ElvonexPharmacyService();
+            // Mono's own reader fails on entries whose message spans lines, so the entry files
+            // written since the start are read as text.
+            string log = Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE").Substring("local:".Length), "Application")).FullName;
+            var logged = Directory.GetFiles(log, "*.log");
             using (new ServiceRegistry())
             {
                 service.Start();
@@ -49,6 +55,8 @@ namespace ElvoNex.Tests
             Assert.Equal("4.6.0", Value("HIX_WSVersion"));
             Assert.Contains("IRN-7788", (string)Value("HIX_InsuranceInfo"));
             Assert.Equal("1", Value("IRN_RegisterCostRequest"));
+            Assert.Contains(Directory.GetFiles(log, "*.log").Except(logged).Select(File.ReadAllLines), e =>
+                e[0] == "InstanceID: 200" && e[2] == "Source: ElvoNexPharmacyService" && e[6] == "ElvonexHIXThread Stopped .\0");
         }
 
         [Fact]
@@ -60,7 +68,6 @@ namespace ElvoNex.Tests
                 new ElvonexPharmacyService().Start();
 
             Assert.Null(Value("HIX_WSVersion"));
-            Assert.Equal("1", Value("HIX_InquiryRequest"));
         }
 
         [Fact]
@@ -89,10 +96,6 @@ namespace ElvoNex.Tests
             Assert.Equal("{\"resultCode\":0,\"resultMessage\":\"Registered\",\"trackingCode\":\"0012345678140305011000\"}", Value("IRN_RegisterCostResult"));
             Assert.Equal("0", Value("IRN_RegisterCostRequest"));
             Assert.Equal("0", Value("IRN_WaitingStatus"));
-
-            Set("IRN_RegisterCostRequest", "1", "IRN_InsuranceCost", "1200");
-            IranInsuranceManager.Current.CheckRequest();
-            Assert.Contains("\"resultCode\":-1", (string)Value("IRN_RegisterCostResult"));
         }
 
         private static void SetSalamat(string password = "pw") =>

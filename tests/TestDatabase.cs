@@ -1,6 +1,5 @@
 using ElvoNex.Pharmacy.Models;
 using MySqlConnector;
-using System;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -13,7 +12,7 @@ namespace ElvoNex.Tests
     public static class TestDatabase
     {
         public const string Server = "127.0.0.1";
-        public static readonly string Year = Environment.GetEnvironmentVariable("ELVONEX_TEST_YEAR") ?? "ElvoNex1403";
+        public const string Year = "ElvoNex1403";
 
         public static void Connect(params string[] emptyTables)
         {

@@ -17,10 +17,10 @@ namespace ElvoNex.Tests
         const string ServiceKey = @"SYSTEM\CurrentControlSet\Services\ElvoNexPharmacyService";
         const string RunKey = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
         const string RunValue = "ElvoNex PIS Manager";
-        const string DatabaseKey = @"SOFTWARE\Wow6432Node\LanlaBex\ElvoNexPharmacyService";
         readonly string folder = Path.Combine(Path.GetTempPath(), "ElvoNexUpdater" + Guid.NewGuid().ToString("N"));
-        readonly object savedRun, savedServer, savedDatabase;
+        readonly object savedRun;
         readonly (string, object)[] savedService;
+        readonly ServiceRegistry registry;
 
         // The service and the PIS manager the update starts read the database from the service's key.
         public UpdaterTests()
@@ -31,12 +31,7 @@ namespace ElvoNex.Tests
             Registry.LocalMachine.DeleteSubKeyTree(ServiceKey, false);
             using (var rk = Registry.CurrentUser.CreateSubKey(RunKey))
                 savedRun = rk.GetValue(RunValue);
-            using (var rk = Registry.LocalMachine.CreateSubKey(DatabaseKey))
-            {
-                (savedServer, savedDatabase) = (rk.GetValue("ServerName"), rk.GetValue("DataBaseName"));
-                rk.SetValue("ServerName", TestDatabase.Server);
-                rk.SetValue("DataBaseName", TestDatabase.Year);
-            }
+            registry = new ServiceRegistry();
         }
 
         public void Dispose()
@@ -49,8 +44,7 @@ namespace ElvoNex.Tests
                     foreach (var (name, value) in savedService)
                         rk.SetValue(name, value);
             Restore(Registry.CurrentUser, RunKey, RunValue, savedRun);
-            Restore(Registry.LocalMachine, DatabaseKey, "ServerName", savedServer);
-            Restore(Registry.LocalMachine, DatabaseKey, "DataBaseName", savedDatabase);
+            registry.Dispose();
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
         }
@@ -90,6 +84,8 @@ namespace ElvoNex.Tests
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ElvoNex.PIS.Manager.exe"), Path.Combine(folder, "ElvoNex.PIS.Manager.exe"));
             var oldManager = Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../005_ElvoNexPISManager/bin/Debug/ElvoNex.PIS.Manager"),
                 "\"" + Path.Combine(folder, "ElvoNex.PIS.Manager.exe") + "\"");
+            Thread.Sleep(2000);
+            Assert.False(oldManager.HasExited);
 
             var (log, closeShown) = Update();
 

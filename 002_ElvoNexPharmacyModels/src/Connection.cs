@@ -9,7 +9,7 @@ namespace ElvoNex.Pharmacy.Models
     /// </summary>
     public static class Connection
     {
-        public const string ManagerDatabase = "ElvoNexManager";
+        private const string ManagerDatabase = "ElvoNexManager";
 
         public static void Make(string dataSource, string database)
         {

@@ -39,7 +39,6 @@ namespace ElvoNex.Pharmacy.Models
     }
 
     [EditTransaction("PISGetActivePrescriptionIdDetail", EditAction = EditAction.Insert)]
-    [SelectTransaction("PISGetActivePrescriptionIdDetail")]
     public class PISGetActivePrescriptionIdDetail
     {
         public PISGetActivePrescriptionIdDetail()

@@ -21,11 +21,11 @@ namespace ElvoNex.PIS.Manager
                     Connection.Make(rk.GetValue("ServerName").ToString(), rk.GetValue("DataBaseName").ToString());
                 manager = PISManager.Current;
                 EventLog.WriteEntry(ServiceName, string.Format("PIS SDK Version : {0} , Type : {1} , Full Version : {2}",
-                    PISManager.GetSDKVersionInfo(), PISManager.GetSDKType(), PISManager.GetSDKFullVersion()), EventLogEntryType.Information, 1400);
+                    PISManager.GetSDKVersionInfo(), PISManager.GetSDKType(), PISManager.GetSDKFullVersion()), EventLogEntryType.Information, 1700);
             }
             catch (Exception ex)
             {
-                EventLog.WriteEntry(ServiceName, "PIS Manager Start Error : " + ex.Message, EventLogEntryType.Error, 1401);
+                EventLog.WriteEntry(ServiceName, "PIS Manager Start Error : " + ex.Message, EventLogEntryType.Error, 1701);
                 return;
             }
 
@@ -48,7 +48,7 @@ namespace ElvoNex.PIS.Manager
             }
             catch (Exception ex)
             {
-                EventLog.WriteEntry(ServiceName, string.Format("PIS Manager {0} Error : {1}", job.Method.Name, ex.Message), EventLogEntryType.Error, 1402);
+                EventLog.WriteEntry(ServiceName, string.Format("PIS Manager {0} Error : {1}", job.Method.Name, ex.Message), EventLogEntryType.Error, 1702);
             }
         }
     }

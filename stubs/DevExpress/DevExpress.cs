@@ -7,10 +7,10 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { Default, True, False }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum Locations { Default, Top, Bottom, Left, Right }
+    public enum DefaultBoolean { True }
+    public enum HorzAlignment { Default, Center }
+    public enum VertAlignment { Center }
+    public enum Locations { Top }
 
     public class AppearanceOptions
     {
@@ -58,7 +58,7 @@ namespace DevExpress.LookAndFeel
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { Simple }
 }
 
 namespace DevExpress.XtraEditors
@@ -124,9 +124,9 @@ namespace DevExpress.XtraTab
 {
     using DevExpress.Utils;
 
-    public enum TabButtonShowMode { Default, Always, Never, WhenNeeded }
-    public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum TabPageImagePosition { None, Near, Far, Center }
+    public enum TabButtonShowMode { Always }
+    public enum TabHeaderLocation { Right }
+    public enum TabPageImagePosition { Center }
 
     public class TabPageImageOptions
     {

@@ -7,7 +7,6 @@ namespace FontAwesome.Sharp
 {
     public enum IconChar
     {
-        None,
         Add,
         CalendarTimes,
         CheckSquare,

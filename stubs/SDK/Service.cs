@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization.Json;
 using System.Security.Cryptography;
 using System.Text;
@@ -18,19 +19,22 @@ namespace SDK
     {
         public string URL_SepasNode { get; set; }
 
+        // The stand-in reports its own assembly's name and version, not those of the real SDK.
+        private static readonly AssemblyName OwnAssembly = typeof(Service).Assembly.GetName();
+
         public static string VersionInfo()
         {
-            return "SEPAS SDK 2.0";
+            return OwnAssembly.Name + " " + OwnAssembly.Version;
         }
 
         public static string GetSDKType()
         {
-            return "OperationalMode_2_KeyA3";
+            return OwnAssembly.Name;
         }
 
         public static string GetFullVersion()
         {
-            return "2.0.0.0";
+            return OwnAssembly.Version.ToString();
         }
 
         public MedicationPrescriptionsMessageVO GetPrescriptionMessageByHID(DO_IDENTIFIER hid)

@@ -12,7 +12,7 @@ using System.Reflection;
 
 namespace SSM.DatabaseManager
 {
-    public enum EditAction { Insert, Update, Delete }
+    public enum EditAction { Insert, Update }
 
     public enum SearchOperators { Equal, CompareToList, StartsWith }
 
@@ -81,10 +81,9 @@ namespace SSM.DatabaseManager
             }.ConnectionString;
         }
 
-        public static Transactions CreateCurrent(string connectionString)
+        public static void CreateCurrent(string connectionString)
         {
             Current = new Transactions(connectionString);
-            return Current;
         }
 
         public void Insert(object entity) => InsertRange(new[] { entity });
@@ -238,7 +237,7 @@ namespace SSM.DatabaseManager
                 _parameters.AddRange(values.Select((v, i) => Transactions.Parameter($"{p}_{i}", v)));
                 return this;
             }
-            _conditions.Add(op == SearchOperators.StartsWith ? $"`{name}` LIKE CONCAT(@{p}, '%')" : $"`{name}` = @{p}");
+            _conditions.Add(op == SearchOperators.StartsWith ? $"LEFT(`{name}`, CHAR_LENGTH(@{p})) = @{p}" : $"`{name}` = @{p}");
             _parameters.Add(Transactions.Parameter(p, value));
             return this;
         }

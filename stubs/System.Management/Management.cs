@@ -1,6 +1,5 @@
 // Stand-in for System.Management (WMI), which Mono does not implement. It answers Win32_Service
-// queries from the services kept in the registry under HKLM\SYSTEM\CurrentControlSet\Services
-// (their Name value, as Mono's registry keeps key names in lower case).
+// queries from the services kept in the registry under HKLM\SYSTEM\CurrentControlSet\Services.
 using Microsoft.Win32;
 using System.Collections;
 using System.Collections.Generic;
@@ -37,7 +36,7 @@ namespace System.Management
     }
 
     /// <summary>
-    /// "SELECT * FROM Win32_Service [WHERE Name = 'x']": each service's Name and PathName (its ImagePath, quoted).
+    /// "SELECT * FROM Win32_Service [WHERE Name = 'x']": each service's PathName (its ImagePath).
     /// </summary>
     public class ManagementObjectSearcher
     {
@@ -60,11 +59,9 @@ namespace System.Management
                     {
                         using (var key = services.OpenSubKey(n))
                         {
-                            var path = key.GetValue("ImagePath") as string;
                             return new ManagementObject(new Dictionary<string, object>
                             {
-                                ["Name"] = key.GetValue("Name") ?? n,
-                                ["PathName"] = path == null || path.StartsWith("\"") ? path : "\"" + path + "\""
+                                ["PathName"] = key.GetValue("ImagePath")
                             });
                         }
                     }).ToList();

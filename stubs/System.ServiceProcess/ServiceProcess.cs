@@ -16,9 +16,9 @@ using System.Threading;
 
 namespace System.ServiceProcess
 {
-    public enum ServiceAccount { LocalService, NetworkService, LocalSystem, User }
+    public enum ServiceAccount { LocalSystem }
 
-    public enum ServiceStartMode { Boot, System, Automatic, Manual, Disabled }
+    public enum ServiceStartMode { Automatic = 2 }
 
     public enum ServiceControllerStatus { Stopped = 1, StartPending, StopPending, Running }
 
@@ -79,8 +79,6 @@ namespace System.ServiceProcess
                     key.DeleteValue("ProcessId");
             _stopped.Set();
         }
-
-        public static void Run(ServiceBase service) => Run(new[] { service });
 
         public static void Run(ServiceBase[] services)
         {
@@ -210,7 +208,6 @@ namespace System.ServiceProcess
                 key.SetValue("Name", ServiceName);
                 key.SetValue("ImagePath", "\"" + Parent.GetType().Assembly.Location + "\"");
                 key.SetValue("DisplayName", DisplayName ?? ServiceName);
-                key.SetValue("Description", Description ?? "");
                 key.SetValue("Start", (int)StartType);
             }
         }

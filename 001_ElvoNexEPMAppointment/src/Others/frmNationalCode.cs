@@ -34,7 +34,6 @@ namespace ElvoNex.EPM.Appointment.Others
                 RightToLeft = RightToLeft.No,
                 TextAlign = HorizontalAlignment.Center
             };
-            txtNationalCode.KeyPress += txtNationalCode_KeyPress;
             var gbBottom = new GroupBox { BackColor = Color.FromArgb(37, 51, 64), Dock = DockStyle.Bottom, Height = 60 };
             btnConfirm = new IconButton
             {
@@ -64,12 +63,6 @@ namespace ElvoNex.EPM.Appointment.Others
             Controls.Add(gbBottom);
             AcceptButton = btnConfirm;
             CancelButton = btnCancel;
-        }
-
-        private void txtNationalCode_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
-                e.Handled = true;
         }
 
         private void btnConfirm_Click(object sender, EventArgs e)

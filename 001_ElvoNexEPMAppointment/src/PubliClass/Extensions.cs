@@ -13,7 +13,6 @@ namespace ElvoNex.EPM.Appointment.PubliClass
     {
         Success,
         Info,
-        Warning,
         Error
     }
 
@@ -40,7 +39,7 @@ namespace ElvoNex.EPM.Appointment.PubliClass
         /// </summary>
         public static bool CheckValidNationalCode(string nationalCode)
         {
-            if (nationalCode == null || nationalCode.Length != 10 || !nationalCode.All(char.IsDigit) ||
+            if (nationalCode.Length != 10 || !nationalCode.All(char.IsDigit) ||
                 nationalCode.Distinct().Count() == 1)
                 return false;
 
@@ -113,7 +112,6 @@ namespace ElvoNex.EPM.Appointment.PubliClass
         {
             { AlertType.Success, Color.FromArgb(30, 176, 137) },
             { AlertType.Info, Color.FromArgb(52, 120, 190) },
-            { AlertType.Warning, Color.FromArgb(230, 150, 30) },
             { AlertType.Error, Color.FromArgb(200, 50, 50) }
         };
 
