@@ -121,11 +121,10 @@ namespace ElvoNex.Tests
         }
 
         [Fact]
-        public void SalamatSendsUnsentPrescriptionsAndStoresAcceptanceOrRejection()
+        public void SalamatGetsAFirstTokenAndSendsUnsentPrescriptionsWithIt()
         {
             TestDatabase.Connect("GeneralSetting", "SalamatInsurancePrescriptions", "PISPyramidPrescription", "PISPyramidPrescriptionDetail");
             SetSalamat();
-            Set("HIO_TokenId", "TOKEN-55-user1", "HIO_TokenRequest", "0");
             TestDatabase.Execute("INSERT INTO PISPyramidPrescription (Id, NationalCode, PrescriberCode, AdmissionDateTime) VALUES (7, @nc, 'M1', '2024-04-03'), (8, @nc, 'M1', '2024-04-03')", ("nc", NationalCode));
             TestDatabase.Execute("INSERT INTO PISPyramidPrescriptionDetail (Id, PrescriptionId, IRC, Name, TotalNumber, PatientCost, InsuranceCost) VALUES (70, 7, '111', 'Tab A', 2, 100, 400)");
             TestDatabase.Execute("INSERT INTO SalamatInsurancePrescriptions (Id, PrescriptionId, SendStatus) VALUES (1, 7, 0), (2, 8, 0), (3, 7, 1)");

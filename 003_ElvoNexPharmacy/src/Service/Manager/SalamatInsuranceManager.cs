@@ -70,8 +70,8 @@ namespace ElvoNex.Pharmacy.Service.Manager
                         PrescriptionManagementServiceAddress = lst.Single(x => x.Parameter == "HIO_WS_PrescriptionManagementService").Value,
                         TokenId = lst.Any(x => x.Parameter == "HIO_TokenId" && !string.IsNullOrEmpty(x.Value)) ? lst.Single(x => x.Parameter == "HIO_TokenId").Value : string.Empty,
                     };
-                    // GetSalamaInsuranceToken only writes the new token to the settings.
-                    // SalamatSetting.TokenId keeps its old value until the next call rebuilds it.
+                    // GetSalamaInsuranceToken stores the new token in the settings and in
+                    // SalamatSetting.TokenId, so this round already sends with it.
                     if (lst.Any(x => x.Parameter == "HIO_TokenRequest" && x.Value == "1") || string.IsNullOrEmpty(SalamatSetting.TokenId))
                     {
                         GetSalamaInsuranceToken();
@@ -196,7 +196,7 @@ namespace ElvoNex.Pharmacy.Service.Manager
             {
                 AuthenticationService.AuthenticationService authService = new AuthenticationService.AuthenticationService();
                 authService.Url = SalamatSetting.AuthenticationServiceAddress;
-                GeneralSetting.InsertOrUpdate("HIO_TokenId",
+                GeneralSetting.InsertOrUpdate("HIO_TokenId", SalamatSetting.TokenId =
                     authService.getToken(Convert.ToInt32(SalamatSetting.TerminalId), true, SalamatSetting.UserId, SalamatSetting.Password));
 
                 EventLog.WriteEntry(ServiceName, "Get Salamat Token ID Successed  : ", EventLogEntryType.Information, 1406);
