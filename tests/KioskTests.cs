@@ -93,6 +93,12 @@ namespace ElvoNex.Tests
             Assert.Null(Ui.OpenForm(f => f.Text.StartsWith("در حال بررسي اتصال")));
             Assert.False(Ui.Run(() => Field<ComboBox>(frm, "cbYears").Enabled));
 
+            Ui.Run(() => Field<TextBox>(frm, "txtServerAddress").Text = "nohost.invalid");
+            Ui.Post(() => Call(frm, "btnCheckServer_Click"));
+            Ui.WaitForm(f => f.Text == "Server" && f.Modal && f.Visible);
+            Ui.Wait(() => Ui.OpenForm(f => f.Text.StartsWith("در حال بررسي اتصال")) == null);
+            Ui.Answer("Server", DialogResult.OK);
+
             Ui.Run(() => Field<TextBox>(frm, "txtServerAddress").Text = TestDatabase.Server);
             Ui.Run(() => Call(frm, "btnCheckServer_Click"));
             var years = Field<ComboBox>(frm, "cbYears");
@@ -195,6 +201,7 @@ namespace ElvoNex.Tests
         {
             TestDatabase.Connect("GeneralSetting");
             PublicInfo.Settings = Pharmacy.Models.Setting.Get();
+            Settings.Default.IdleTimeout = 5;
             var frm = Ui.Run(() => { var f = new frmSetting(); f.Show(); return f; });
             Assert.Equal(TestDatabase.Year.Substring(7), Ui.Run(() => Field<Label>(frm, "lCurrentDatabase").Text));
 
@@ -202,7 +209,8 @@ namespace ElvoNex.Tests
             {
                 Field<CheckBox>(frm, "chTaminActiveStatus").Checked = true;
                 Field<TextBox>(frm, "txtTaminInactiveReason").Text = "تعطیل";
-                Field<TextBox>(frm, "txtIdleTimeout").Text = "5";
+                Field<TabControl>(frm, "xtcSetting").SelectedTab = Field<TabPage>(frm, "xtraTabPageSettings");
+                Field<TextBox>(frm, "txtIdleTimeout").Text = "";
                 foreach (var name in new[] { "دی", "آسیا", "ایران" })
                 {
                     Field<TextBox>(frm, "txtInsuranceName").Text = name;
@@ -223,7 +231,7 @@ namespace ElvoNex.Tests
             Settings.Default.Reload();
             Assert.True(Settings.Default.TaminActiveStatus);
             Assert.Equal("تعطیل", Settings.Default.TaminInactiveReason);
-            Assert.Equal(5, Settings.Default.IdleTimeout);
+            Assert.Equal(0, Settings.Default.IdleTimeout);
 
             frm = Ui.Run(() => { var f = new frmSetting(); f.Show(); return f; });
             Assert.True(Ui.Run(() => Field<CheckBox>(frm, "chTaminActiveStatus").Checked));

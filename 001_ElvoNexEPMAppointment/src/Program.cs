@@ -21,7 +21,7 @@ namespace ElvoNex.EPM.Appointment
 
             // The count includes this process, so more than 1 means another copy with the same
             // process name is already running.
-            if (Process.GetProcesses().Count(p => p.ProcessName == thisProcessName) > 1)
+            if (Process.GetProcessesByName(thisProcessName).Length > 1)
             {
                 MessageBox.Show(new Form() { TopMost = true }, " نرم افزار يکبار اجرا شده است ", "مديريت نسخه الکترونيک", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

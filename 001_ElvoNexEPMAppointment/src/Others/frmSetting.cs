@@ -16,6 +16,7 @@ namespace ElvoNex.EPM.Appointment.Others {
 	public partial class frmSetting : frmBase {
 		public frmSetting() {
 			this.InitializeComponent();
+			this.txtIdleTimeout.DataBindings["Text"].Parse += (s, e) => { if (string.IsNullOrEmpty(e.Value as string)) e.Value = 0; };
 			this.lDatabaseInfo.Text = Settings.Default.ServerAddress;
 			this.Text = "تنظيمات نرم افزار نوبت دهي نسخه الکترونيک : " + FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
 		}
@@ -115,7 +116,7 @@ namespace ElvoNex.EPM.Appointment.Others {
 				}, "نرم افزار را مجدداً اجرا نمایید ، اتصال به سال مالي با موفقيت انجام شد", "سال مالي", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				// The whole program exits, so the newly saved database is used from the next
 				// start.
-				Application.Exit();
+				Environment.Exit(0);
 			} catch (Exception e2) {
 				base.StopWaiting();
 				// The inner exception's message is shown when there is one, because it usually
@@ -239,7 +240,7 @@ namespace ElvoNex.EPM.Appointment.Others {
 
 		private void btnExit_Click(object sender, EventArgs e) {
 			// This exits the whole program, not just this form.
-			Application.Exit();
+			Environment.Exit(0);
 		}
 
 		private void btnAddInsurance_Click(object sender, EventArgs e) {

@@ -142,7 +142,7 @@ namespace ElvoNex.EPM.Appointment.PubliClass
                 timer.Tick += (s, e) =>
                 {
                     timer.Dispose();
-                    Close();
+                    Dispose();
                 };
                 timer.Start();
             }
