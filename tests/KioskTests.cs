@@ -219,6 +219,14 @@ namespace ElvoNex.Tests
                 var list = Field<ListBox>(frm, "lbSupplementaryInsurance");
                 list.SelectedIndex = list.FindString("ایران");
                 Call(frm, "btnRemoveInsurance_Click");
+                Field<CheckBox>(frm, "chUseDefaultPrinter").Checked = false;
+            });
+            Ui.Post(() => Call(frm, "btnSelectPrinter_Click"));
+            var print = Ui.WaitForm(f => f.Text == "Print" && f.Modal && f.Visible);
+            Ui.Run(() =>
+            {
+                print.Controls.OfType<GroupBox>().SelectMany(g => g.Controls.OfType<NumericUpDown>()).Single().Value = 2;
+                ((Button)print.AcceptButton).PerformClick();
             });
             Ui.Post(() =>
             {
@@ -232,10 +240,21 @@ namespace ElvoNex.Tests
             Assert.True(Settings.Default.TaminActiveStatus);
             Assert.Equal("تعطیل", Settings.Default.TaminInactiveReason);
             Assert.Equal(0, Settings.Default.IdleTimeout);
+            Assert.False(Settings.Default.UseDefaultPrinter);
 
             frm = Ui.Run(() => { var f = new frmSetting(); f.Show(); return f; });
             Assert.True(Ui.Run(() => Field<CheckBox>(frm, "chTaminActiveStatus").Checked));
             Assert.Equal(new[] { "آسیا", "دی" }, Ui.Run(() => Field<ListBox>(frm, "lbSupplementaryInsurance").Items.Cast<string>().ToArray()));
+            Assert.Equal("PDF", Ui.Run(() => Field<Label>(frm, "lPrinterName").Text));
+            Assert.Equal(2, Ui.Run(() => Field<PrintDialog>(frm, "PrintDialog").PrinterSettings.Copies));
+
+            Ui.Run(() =>
+            {
+                Field<CheckBox>(frm, "chUseDefaultPrinter").Checked = true;
+                Call(frm, "btnConfirm_Click");
+            });
+            Settings.Default.Reload();
+            Assert.Equal("", Settings.Default.PrintSetting);
         }
 
         [Fact]

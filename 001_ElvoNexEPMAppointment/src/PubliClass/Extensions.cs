@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using ElvoNex.Pharmacy.Models;
@@ -81,7 +83,7 @@ namespace ElvoNex.EPM.Appointment.PubliClass
         {
             using (var stream = new MemoryStream())
             {
-                new BinaryFormatter().Serialize(stream, value);
+                Formatter().Serialize(stream, value);
                 return Convert.ToBase64String(stream.ToArray());
             }
         }
@@ -89,7 +91,39 @@ namespace ElvoNex.EPM.Appointment.PubliClass
         public static T Base64To<T>(this string value)
         {
             using (var stream = new MemoryStream(Convert.FromBase64String(value)))
-                return (T)new BinaryFormatter().Deserialize(stream);
+                return (T)Formatter().Deserialize(stream);
+        }
+
+        /// <summary>
+        /// A PrinterSettings is written as what the print dialog lets the user choose: the printer,
+        /// copies and collate. Mono's holds collections that BinaryFormatter cannot write.
+        /// </summary>
+        private static BinaryFormatter Formatter()
+        {
+            var selector = new SurrogateSelector();
+            selector.AddSurrogate(typeof(PrinterSettings), new StreamingContext(StreamingContextStates.All), new PrinterSettingsSurrogate());
+            return new BinaryFormatter { SurrogateSelector = selector };
+        }
+
+        private class PrinterSettingsSurrogate : ISerializationSurrogate
+        {
+            public void GetObjectData(object obj, SerializationInfo info, StreamingContext context)
+            {
+                var settings = (PrinterSettings)obj;
+                info.AddValue("PrinterName", settings.PrinterName);
+                info.AddValue("Copies", settings.Copies);
+                info.AddValue("Collate", settings.Collate);
+            }
+
+            public object SetObjectData(object obj, SerializationInfo info, StreamingContext context, ISurrogateSelector selector)
+            {
+                return new PrinterSettings
+                {
+                    PrinterName = info.GetString("PrinterName"),
+                    Copies = info.GetInt16("Copies"),
+                    Collate = info.GetBoolean("Collate")
+                };
+            }
         }
 
         /// <summary>
