@@ -217,6 +217,7 @@ namespace ElvoNex.Tests
                     Call(frm, "btnAddInsurance_Click");
                 }
                 var list = Field<ListBox>(frm, "lbSupplementaryInsurance");
+                Call(frm, "btnRemoveInsurance_Click");
                 list.SelectedIndex = list.FindString("ایران");
                 Call(frm, "btnRemoveInsurance_Click");
                 Field<CheckBox>(frm, "chUseDefaultPrinter").Checked = false;
@@ -263,9 +264,11 @@ namespace ElvoNex.Tests
             TestDatabase.Connect();
             PublicInfo.Settings = Pharmacy.Models.Setting.Get();
             Manager("INSERT INTO `Year` (Code, Name) VALUES ('ElvoNexMissing', '1399')");
+            Manager($"UPDATE `Year` SET Code = 'ElvoNexRenamed' WHERE Code = '{TestDatabase.Year}'");
             try
             {
                 var frm = Ui.Run(() => { var f = new frmSetting(); f.Show(); return f; });
+                Assert.Equal("", Ui.Run(() => Field<Label>(frm, "lCurrentDatabase").Text));
                 Ui.Run(() => Field<ComboBox>(frm, "cbYears").SelectedValue = "ElvoNexMissing");
                 Ui.Post(() => Call(frm, "btnCheckDatabase_Click"));
                 Ui.Answer("سال مالي", DialogResult.Yes);
@@ -278,6 +281,7 @@ namespace ElvoNex.Tests
             finally
             {
                 Manager("DELETE FROM `Year` WHERE Code = 'ElvoNexMissing'");
+                Manager($"UPDATE `Year` SET Code = '{TestDatabase.Year}' WHERE Code = 'ElvoNexRenamed'");
             }
         }
 
@@ -347,6 +351,7 @@ namespace ElvoNex.Tests
         private static class Ui
         {
             private static Control control;
+            private static Exception thrown;
 
             static Ui()
             {
@@ -354,6 +359,7 @@ namespace ElvoNex.Tests
                 Control created = null;
                 var thread = new Thread(() =>
                 {
+                    Application.ThreadException += (s, e) => thrown = e.Exception;
                     created = new Control();
                     created.Handle.ToInt64();
                     ready.Set();
@@ -365,9 +371,17 @@ namespace ElvoNex.Tests
                 control = created;
             }
 
-            public static T Run<T>(Func<T> func) => (T)control.Invoke(func);
+            /// <summary>
+            /// Runs on the UI thread; an exception a window's event handler let through fails the call.
+            /// </summary>
+            public static T Run<T>(Func<T> func)
+            {
+                var result = (T)control.Invoke(func);
+                Assert.Null(Interlocked.Exchange(ref thrown, null));
+                return result;
+            }
 
-            public static void Run(Action action) => control.Invoke(action);
+            public static void Run(Action action) => Run(() => { action(); return 0; });
 
             public static void Post(Action action) => control.BeginInvoke(action);
 

@@ -36,7 +36,8 @@ namespace ElvoNex.EPM.Appointment.Others
             if (string.IsNullOrEmpty(txtServerAddress.Text.Trim()))
             {
                 // The topmost owner keeps the message box above other windows.
-                MessageBox.Show(new Form { TopMost = true }, "آدرس سرور را وارد  نماييد", "Server", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                using (var owner = new Form { TopMost = true })
+                    MessageBox.Show(owner, "آدرس سرور را وارد  نماييد", "Server", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 txtServerAddress.Focus();
 
                 return;
@@ -74,7 +75,8 @@ namespace ElvoNex.EPM.Appointment.Others
                 // The inner message is preferred because it usually names the underlying
                 // connection cause.
                 string ErrMessage = ex.InnerException != null ? ex.InnerException.Message : ex.Message;
-                MessageBox.Show(new Form { TopMost = true }, "خطا در اتصال به آدرس سرور وارد شده " + Environment.NewLine + " " + Environment.NewLine + " " + ErrMessage, "Server", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                using (var owner = new Form { TopMost = true })
+                    MessageBox.Show(owner, "خطا در اتصال به آدرس سرور وارد شده " + Environment.NewLine + " " + Environment.NewLine + " " + ErrMessage, "Server", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 txtServerAddress.Focus();
             }
         }
@@ -95,7 +97,8 @@ namespace ElvoNex.EPM.Appointment.Others
                 Thread.Sleep(1000);
 
                 Extensions.Alert(" سال مالي پيش فرض : " + cbYears.Text, AlertType.Success);
-                MessageBox.Show(new Form { TopMost = true }, "اتصال به سال مالي با موفقيت انجام شد", "سال مالي", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                using (var owner = new Form { TopMost = true })
+                    MessageBox.Show(owner, "اتصال به سال مالي با موفقيت انجام شد", "سال مالي", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 // Settings are written only after the year connection and the warehouse load
                 // succeed, so a failing year never becomes the default.
@@ -114,7 +117,8 @@ namespace ElvoNex.EPM.Appointment.Others
                 StopWaiting();
 
                 string ErrMessage = ex.InnerException != null ? ex.InnerException.Message : ex.Message;
-                MessageBox.Show(new Form { TopMost = true }, "خطا در اتصال به سال مالي انتخاب شده " + Environment.NewLine + " " + Environment.NewLine + " " + ErrMessage, "سال مالي", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                using (var owner = new Form { TopMost = true })
+                    MessageBox.Show(owner, "خطا در اتصال به سال مالي انتخاب شده " + Environment.NewLine + " " + Environment.NewLine + " " + ErrMessage, "سال مالي", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 txtServerAddress.Focus();
             }
         }

@@ -30,15 +30,13 @@ namespace ElvoNex.EPM.Appointment.Others {
 				return;
 			}
 
-			// Single throws if the saved default database code matches no year or more than one,
-			// so the stored code must name exactly one entry in the list.
-			this.lCurrentDatabase.Text = years.Single(x => x.Code.Equals(Settings.Default.DefaultDatabase))
-					.Name.CorrectFarsi();
+			// A saved default database code that matches no year leaves the label empty.
+			this.lCurrentDatabase.Text = years.SingleOrDefault(x => x.Code.Equals(Settings.Default.DefaultDatabase))
+					?.Name.CorrectFarsi();
 			Manager.ConnectDefault();
 
 			// With a single year, the list without the current default would be empty, so
-			// switching is disabled. Zero years never gets here, because Single above would
-			// already have thrown.
+			// switching is disabled.
 			if (years.Count != 1) {
 				// This Select renames the year objects in place and leaves out the current
 				// default, so the combo offers only the other years.
@@ -180,11 +178,8 @@ namespace ElvoNex.EPM.Appointment.Others {
 				: Convert.ToInt32(this.txtIdleTimeout.Text);
 			Settings.Default.Save();
 			Settings.Default.Reload();
-			// The idle setting is applied only for a positive timeout. Saving 0 leaves the current
-			// idle behaviour unchanged here.
-			if (Settings.Default.IdleTimeout > 0) {
-				base.SetIdleSetting(Settings.Default.IdleTimeout > 0, Settings.Default.IdleTimeout);
-			}
+			// A timeout of 0 turns the idle handling off.
+			base.SetIdleSetting(Settings.Default.IdleTimeout > 0, Settings.Default.IdleTimeout);
 
 			PubliClass.Extensions.Alert("تنظيمات ثبت شد", AlertType.Success, AlertSize.Large);
 			// After the local settings are saved, the supplementary insurer list and its switch go
@@ -245,9 +240,8 @@ namespace ElvoNex.EPM.Appointment.Others {
 
 		private void btnAddInsurance_Click(object sender, EventArgs e) {
 			string name = this.txtInsuranceName.Text.Trim();
-			// FindString matches items that begin with the typed text, so a name that starts an
-			// existing entry counts as already added.
-			if (this.lbSupplementaryInsurance.FindString(name) == -1) {
+			// Only the same whole name counts as already added; an empty name is never added.
+			if (name.Length > 0 && this.lbSupplementaryInsurance.FindStringExact(name) == -1) {
 				this.lbSupplementaryInsurance.Items.Add(name);
 				this.txtInsuranceName.Clear();
 				this.txtInsuranceName.Focus();
@@ -259,8 +253,8 @@ namespace ElvoNex.EPM.Appointment.Others {
 		}
 
 		private void btnRemoveInsurance_Click(object sender, EventArgs e) {
-			// Returning early on an empty list keeps RemoveAt from running with nothing to remove.
-			if (this.lbSupplementaryInsurance.Items.Count == 0) {
+			// Returning early when no insurer is selected keeps RemoveAt from running with index -1.
+			if (this.lbSupplementaryInsurance.SelectedIndex == -1) {
 				return;
 			}
 
