@@ -103,10 +103,20 @@ namespace ElvoNex.Tests
                 "HIO_WS_AuthenticationService", StandInServers.Url + "AuthenticationService",
                 "HIO_WS_PrescriptionManagementService", StandInServers.Url + "PrescriptionManagementService");
 
-        [Fact]
-        public void SalamatTokenRequestStoresTheTokenOrTheErrorAndClearsTheFlags()
+        /// <summary>
+        /// Prescription 7 with a drug and 8 without, and the given SalamatInsurancePrescriptions rows.
+        /// </summary>
+        private static void QueueSalamat(string rows)
         {
-            TestDatabase.Connect("GeneralSetting", "SalamatInsurancePrescriptions");
+            TestDatabase.Execute("INSERT INTO PISPyramidPrescription (Id, NationalCode, PrescriberCode, AdmissionDateTime) VALUES (7, @nc, 'M1', '2024-04-03'), (8, @nc, 'M1', '2024-04-03')", ("nc", NationalCode));
+            TestDatabase.Execute("INSERT INTO PISPyramidPrescriptionDetail (Id, PrescriptionId, IRC, Name, TotalNumber, PatientCost, InsuranceCost) VALUES (70, 7, '111', 'Tab A', 2, 100, 400)");
+            TestDatabase.Execute("INSERT INTO SalamatInsurancePrescriptions (Id, PrescriptionId, SendStatus) VALUES " + rows);
+        }
+
+        [Fact]
+        public void SalamatTokenRequestStoresTheTokenOrClearsItAndClearsTheFlags()
+        {
+            TestDatabase.Connect("GeneralSetting", "SalamatInsurancePrescriptions", "PISPyramidPrescription", "PISPyramidPrescriptionDetail");
             SetSalamat();
             Set("HIO_TokenRequest", "1", "HIO_WaitingStatus", "1");
 
@@ -116,8 +126,10 @@ namespace ElvoNex.Tests
             Assert.Equal("0", Value("HIO_WaitingStatus"));
 
             Set("HIO_Password", "", "HIO_TokenRequest", "1");
+            QueueSalamat("(1, 7, 0)");
             SalamatInsuranceManager.Current.CheckRerquest();
-            Assert.Contains("Invalid user name or password", (string)Value("HIO_TokenId"));
+            Assert.Equal("", Value("HIO_TokenId"));
+            Assert.Equal(0, TestDatabase.Execute("SELECT SendStatus FROM SalamatInsurancePrescriptions WHERE Id = 1"));
         }
 
         [Fact]
@@ -125,15 +137,18 @@ namespace ElvoNex.Tests
         {
             TestDatabase.Connect("GeneralSetting", "SalamatInsurancePrescriptions", "PISPyramidPrescription", "PISPyramidPrescriptionDetail");
             SetSalamat();
-            TestDatabase.Execute("INSERT INTO PISPyramidPrescription (Id, NationalCode, PrescriberCode, AdmissionDateTime) VALUES (7, @nc, 'M1', '2024-04-03'), (8, @nc, 'M1', '2024-04-03')", ("nc", NationalCode));
-            TestDatabase.Execute("INSERT INTO PISPyramidPrescriptionDetail (Id, PrescriptionId, IRC, Name, TotalNumber, PatientCost, InsuranceCost) VALUES (70, 7, '111', 'Tab A', 2, 100, 400)");
-            TestDatabase.Execute("INSERT INTO SalamatInsurancePrescriptions (Id, PrescriptionId, SendStatus) VALUES (1, 7, 0), (2, 8, 0), (3, 7, 1)");
+            Set("HIO_WS_PrescriptionManagementService", "http://127.0.0.1:1/PrescriptionManagementService");
+            QueueSalamat("(1, 99, 0), (2, 7, 0), (3, 8, 0), (4, 7, 1)");
 
             SalamatInsuranceManager.Current.CheckRerquest();
+            SetSalamat();
+            TestDatabase.Execute("INSERT INTO SalamatInsurancePrescriptions (Id, PrescriptionId, SendStatus) VALUES (5, 7, 0)");
+            SalamatInsuranceManager.Current.CheckRerquest();
 
-            Assert.Equal("1|100007|Received", TestDatabase.Execute("SELECT CONCAT_WS('|', SendStatus, ResultId, ErrorMessage) FROM SalamatInsurancePrescriptions WHERE Id = 1"));
-            Assert.Equal("2|-2|Invalid prescription", TestDatabase.Execute("SELECT CONCAT_WS('|', SendStatus, ErrorCode, ErrorMessage) FROM SalamatInsurancePrescriptions WHERE Id = 2"));
-            Assert.Equal(DBNull.Value, TestDatabase.Execute("SELECT SendDate FROM SalamatInsurancePrescriptions WHERE Id = 3"));
+            Assert.Equal("1|100007|Received", TestDatabase.Execute("SELECT CONCAT_WS('|', SendStatus, ResultId, ErrorMessage) FROM SalamatInsurancePrescriptions WHERE Id = 2"));
+            Assert.Equal("2|-2|Invalid prescription", TestDatabase.Execute("SELECT CONCAT_WS('|', SendStatus, ErrorCode, ErrorMessage) FROM SalamatInsurancePrescriptions WHERE Id = 3"));
+            Assert.Equal("1|100007|Received", TestDatabase.Execute("SELECT CONCAT_WS('|', SendStatus, ResultId, ErrorMessage) FROM SalamatInsurancePrescriptions WHERE Id = 5"));
+            Assert.Equal(DBNull.Value, TestDatabase.Execute("SELECT SendDate FROM SalamatInsurancePrescriptions WHERE Id = 4"));
         }
 
         [Fact]

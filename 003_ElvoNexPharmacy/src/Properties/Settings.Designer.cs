@@ -21,5 +21,15 @@ namespace ElvoNex.Pharmacy.Service.Properties {
                 return ((string)(this["ElvoNex_HIX_Service_ObligationInquiry_obligationInquiryRequestService"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8731/IranInsuranceRegisterCost")]
+        public string ElvoNex_HIX_Service_SedaRegisterCost_registerCostRequestService {
+            get {
+                return ((string)(this["ElvoNex_HIX_Service_SedaRegisterCost_registerCostRequestService"]));
+            }
+        }
     }
 }

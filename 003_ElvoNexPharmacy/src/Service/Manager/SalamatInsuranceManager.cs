@@ -77,6 +77,9 @@ namespace ElvoNex.Pharmacy.Service.Manager
                         GetSalamaInsuranceToken();
                     }
                     Thread.Sleep(10000);
+                    // Without a token nothing is sent; the rows wait for a round that has one.
+                    if (string.IsNullOrEmpty(SalamatSetting.TokenId))
+                        return;
                 }
                 else
                 {
@@ -97,25 +100,22 @@ namespace ElvoNex.Pharmacy.Service.Manager
             {
                 SelectTransaction<SalamatInsurancePrescriptions> select = new SelectTransaction<SalamatInsurancePrescriptions>();
                 select.AddFilter(c => c.SendStatus, 0, SearchOperators.Equal);
-                if (SalamatPrescriptionDic.Count > 0)
-                {
-                    select.AddFilter(c => c.PrescriptionId, SalamatPrescriptionDic.Keys, SearchOperators.CompareToList);
-                }
                 select.Fetch();
                 // Reset on every call. Only keys that got a service response are added below.
                 SalamatInsuranceDeletedItem = new List<long>();
-                foreach (var item in select.Entities)
+                // Rows already cached are not loaded again.
+                foreach (var item in select.Entities.Where(x => !SalamatPrescriptionDic.ContainsKey(x.Id)))
                 {
                     id = item.Id;
                     var rs = Transactions.Current.Fetch<PESTEDTOPrescriptionInfo, PESTEDTOSubscriptionInfo>(
                         "sp_SIOGetPrescriptionByID", System.Data.CommandType.StoredProcedure, new System.Data.SqlClient.SqlParameter("@PrescriptionId", item.PrescriptionId));
 
-                    // First throws if the procedure returns no prescription row. That ends loading
-                    // for the rest of this batch, but rows already added stay cached.
-                    var pres = rs.Result1.First();
+                    // A row whose prescription the procedure does not return is skipped, so the
+                    // rows after it still load.
+                    var pres = rs.Result1.FirstOrDefault();
+                    if (pres == null)
+                        continue;
                     pres.subscriptions = rs.Result2.ToArray();
-                    // Add throws on a key that is already cached. The catch logs that row's Id and
-                    // skips the remaining rows.
                     SalamatPrescriptionDic.Add(item.Id, pres);
                 }
             }
@@ -186,9 +186,8 @@ namespace ElvoNex.Pharmacy.Service.Manager
         }
 
         /// <summary>
-        /// Stores a new token in HIO_TokenId. If getToken fails, the exception text is stored there
-        /// instead. The setting is then non-empty, so only HIO_TokenRequest = "1" triggers another
-        /// request.
+        /// Stores a new token in HIO_TokenId. If getToken fails, the token is cleared, so the next
+        /// round requests one again.
         /// </summary>
         public void GetSalamaInsuranceToken()
         {
@@ -204,7 +203,7 @@ namespace ElvoNex.Pharmacy.Service.Manager
             }
             catch (Exception ex)
             {
-                GeneralSetting.InsertOrUpdate("HIO_TokenId", ex.Message);
+                GeneralSetting.InsertOrUpdate("HIO_TokenId", SalamatSetting.TokenId = string.Empty);
                 EventLog.WriteEntry(ServiceName, "Get Salamat Token ID Error  : " + ex.Message, EventLogEntryType.Error, 1407);
                 return;
             }

@@ -21,7 +21,7 @@ namespace ElvoNex.Pharmacy.Service.SedaRegisterCost {
         
         /// <remarks/>
         public registerCostRequestService() {
-            this.Url = global::ElvoNex.Pharmacy.Service.Properties.Settings.Default.ElvoNex_HIX_Service_ObligationInquiry_obligationInquiryRequestService;
+            this.Url = global::ElvoNex.Pharmacy.Service.Properties.Settings.Default.ElvoNex_HIX_Service_SedaRegisterCost_registerCostRequestService;
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;
