@@ -68,10 +68,10 @@ namespace ElvoNex.Tests
             TestDatabase.Execute("INSERT INTO PISSenderPrescription (Id, PrescriptionId, Status) VALUES (@g, @id, 1)", ("g", Guid.NewGuid().ToString()), ("id", id));
         }
 
-        public static void WritePersonAndInsurance()
+        public static void WritePersonAndInsurance(string box = "11")
         {
             Write("person_" + NationalCode, "{\"NationalCode\":\"" + NationalCode + "\",\"FirstName\":\"Ali\",\"LastName\":\"Ahmadi\",\"BirthDate\":{\"Year\":1370,\"Month\":5,\"Day\":1}}");
-            Write("insurance_" + NationalCode, "[{\"Insurer\":{\"Coded_string\":\"1\",\"Value\":\"TAMIN\"},\"InsurerBox\":{\"Coded_string\":\"11\"},\"InsuranceNumber\":{\"ID\":\"555\"},\"ExpirationDate\":{\"Year\":1404,\"Month\":1,\"Day\":1}}]");
+            Write("insurance_" + NationalCode, "[{\"Insurer\":{\"Coded_string\":\"1\",\"Value\":\"TAMIN\"},\"InsurerBox\":{\"Coded_string\":\"" + box + "\"},\"InsuranceNumber\":{\"ID\":\"555\"},\"ExpirationDate\":{\"Year\":1404,\"Month\":1,\"Day\":1}}]");
         }
     }
 }

@@ -107,6 +107,11 @@ namespace ElvoNex.Tests
             Assert.Contains("\"Unit\":\"Vial\"", message);
             // The prescription's admission, 2024-04-03 10:30:00, is 1403/01/15 (Shamsi).
             Assert.Contains("\"DateDispense\":{\"Day\":15,\"Month\":1,\"Year\":1403}", message);
+
+            PISNode.AddDispensed(2, 1370);
+            PISNode.WritePersonAndInsurance(box: "12");
+            manager.SendPrescription();
+            Assert.Equal(2, Convert.ToInt32(TestDatabase.Execute("SELECT Status FROM PISSenderPrescription WHERE PrescriptionId = 2 AND ErrorMessage IS NULL")));
         }
 
         [Fact]

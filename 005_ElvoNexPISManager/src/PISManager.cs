@@ -358,17 +358,17 @@ namespace ElvoNex.PIS.Manager
                     return result;
                 }
 
-                // No entries, or an error on the first entry, both mean no active insurance
-                // coverage.
-                if ((personInsuranceList.Count > 0 && !string.IsNullOrEmpty(personInsuranceList[0].ErrorMessage)) || personInsuranceList.Count == 0)
+                // No entries, an error on the first entry, or no entry of the prescription's insurer
+                // all mean no active insurance coverage.
+                if ((personInsuranceList.Count > 0 && !string.IsNullOrEmpty(personInsuranceList[0].ErrorMessage)) || personInsuranceList.Count == 0
+                    || !personInsuranceList.Any(x => string.Compare(x.Insurer.Coded_string, prescription.InsuranceCode) == 0))
                 {
                     result.ErrorMessage = "CallupInsurance : فاقد استحقاق درمان فعال ";
                     return result;
                 }
                 else
                 {
-                    // May be null when no entry matches the prescription's insurer code; its
-                    // fields are read below without a check, so that case ends in the outer catch.
+                    // The entry of the prescription's insurer; the check above makes sure there is one.
                     personInsurance = personInsuranceList.Where(x => string.Compare(x.Insurer.Coded_string, prescription.InsuranceCode) == 0)
                                     .FirstOrDefault();
 
@@ -472,7 +472,7 @@ namespace ElvoNex.PIS.Manager
                     };
 
                     // The box name is looked up in the cached InsuranceBoxes; a code missing from
-                    // that list throws NullReferenceException on FirstOrDefault().
+                    // that list leaves the name empty.
                     compiledScript.Composition.Insurance = new InsuranceVO()
                     {
                         Insurer = personInsurance.Insurer,
@@ -480,7 +480,7 @@ namespace ElvoNex.PIS.Manager
                         new DO_CODED_TEXT() :
                         new DO_CODED_TEXT()
                         {
-                            Value = PISSetting.InsuranceBoxes.Where(x => x.Code == personInsurance.InsurerBox.Coded_string).FirstOrDefault().PersianMeaning,
+                            Value = PISSetting.InsuranceBoxes.Where(x => x.Code == personInsurance.InsurerBox.Coded_string).FirstOrDefault()?.PersianMeaning,
                             Coded_string = personInsurance.InsurerBox.Coded_string,
                             Terminology_id = personInsurance.InsurerBox.Terminology_id
                         },
