@@ -102,7 +102,7 @@ namespace ElvoNex.Tests
         }
 
         [Fact]
-        public void OldFilesAreDeletedAndAnExistingIonicZipIsKept()
+        public void OldFilesAreDeletedAnExistingIonicZipIsKeptAndALastingFailureIsReported()
         {
             Install();
             Directory.CreateDirectory(Path.Combine(folder, "dlls"));
@@ -111,13 +111,29 @@ namespace ElvoNex.Tests
                 File.WriteAllText(Path.Combine(folder, file), "old");
             File.WriteAllText(Path.Combine(folder, "Ionic.Zip.dll"), "kept");
 
+            // Another file in dlls keeps the folder from being deleted.
+            File.WriteAllText(Path.Combine(folder, "dlls/other.txt"), "other");
             var (log, closeShown) = Update();
+            Assert.True(closeShown, log);
+            Assert.Contains("خطا در بروز رسانی سرويس", log);
+            Assert.DoesNotContain("مديريت سپاس", log);
+            File.Delete(Path.Combine(folder, "dlls/other.txt"));
+
+            (log, closeShown) = Update();
 
             Assert.True(closeShown, log);
             Assert.False(Directory.Exists(Path.Combine(folder, "dlls")));
             Assert.DoesNotContain(old, file => File.Exists(Path.Combine(folder, file)));
             Assert.Equal("kept", File.ReadAllText(Path.Combine(folder, "Ionic.Zip.dll")));
             Assert.True(Running());
+
+            // A folder stands where nPKTB.dll goes.
+            File.Delete(Path.Combine(folder, "nPKTB.dll"));
+            Directory.CreateDirectory(Path.Combine(folder, "nPKTB.dll"));
+            (log, closeShown) = Update();
+            Assert.True(closeShown, log);
+            Assert.Contains("خطا در بروز رسانی مديريت سپاس", log);
+            Assert.DoesNotContain("عمليات بروزرسانی با موفقيت انجام شد", log);
         }
 
         static ServiceController Service() => ServiceController.GetServices().FirstOrDefault(s => s.ServiceName == "ElvoNexPharmacyService");
@@ -151,7 +167,7 @@ namespace ElvoNex.Tests
             }
         }
 
-        // Runs the Run button's handler on a thread of its own, since its steps retry without end.
+        // Runs the Run button's handler on a thread of its own, since its steps retry.
         // Mono takes a program's folder from its path by '/' only, so the PIS manager, started by a
         // path with '\', finds its libraries through MONO_PATH, as the README says.
         (string, bool) Update()

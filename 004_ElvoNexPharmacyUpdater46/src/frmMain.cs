@@ -56,9 +56,10 @@ namespace ElvoNex.Pharmacy.Updater._4._6
 
             txtLog.Text += $"لطفا کمي صبر کنيد . . . {Environment.NewLine}";
             Application.DoEvents();
-            // This loop ends only through the break after the service restarts. Any exception,
-            // such as a file still held by the stopping service, is swallowed and the whole step
-            // is retried after 500 ms.
+            // This loop ends through the break after the service restarts. Any exception, such as
+            // a file still held by the stopping service, is swallowed and the whole step is
+            // retried after 500 ms; one that lasts ten tries is reported and ends the update.
+            int tries = 0;
             do
             {
                 if (service.Status == ServiceControllerStatus.Running)
@@ -103,6 +104,11 @@ namespace ElvoNex.Pharmacy.Updater._4._6
                     txtLog.Text += "وضعيت سرويس : Started " + Environment.NewLine;
                     break;
                 }
+                catch (Exception ex) when (++tries == 10)
+                {
+                    ReportFailure("سرويس", ex);
+                    return;
+                }
                 catch (Exception) { }
                 finally
                 {
@@ -117,6 +123,7 @@ namespace ElvoNex.Pharmacy.Updater._4._6
             // retries do not try to kill it again. Only the first matching process is killed.
             var processes = Process.GetProcessesByName("ElvoNex.PIS.Manager");
 
+            tries = 0;
             do
             {
                 try
@@ -124,7 +131,7 @@ namespace ElvoNex.Pharmacy.Updater._4._6
                     if (processes != null && processes.Any())
                     {
                         var p = Process.GetProcessesByName("ElvoNex.PIS.Manager").FirstOrDefault();
-                        p.Kill();
+                        p?.Kill();
                         processes = null;
                     }
 
@@ -163,12 +170,27 @@ namespace ElvoNex.Pharmacy.Updater._4._6
                     btnClose.Visible = true;
                     break;
                 }
+                catch (Exception ex) when (++tries == 10)
+                {
+                    ReportFailure("مديريت سپاس", ex);
+                    return;
+                }
                 catch (Exception) { }
                 finally
                 {
                     Thread.Sleep(1500);
                 }
             } while (true);
+        }
+
+        /// <summary>
+        /// Logs the failure of a step and lets the user close the updater or run it again.
+        /// </summary>
+        private void ReportFailure(string step, Exception ex)
+        {
+            txtLog.Text += $"خطا در بروز رسانی {step} : {ex.Message}" + Environment.NewLine;
+            btnRun.Enabled = true;
+            btnClose.Visible = true;
         }
 
         /// <summary>
@@ -187,7 +209,7 @@ namespace ElvoNex.Pharmacy.Updater._4._6
         /// </summary>
         private void writeFileStream(string streamPath, string path)
         {
-            var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(streamPath);
+            using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(streamPath))
             using (FileStream file = new FileStream(path, FileMode.Create))
             {
                 for (int i = 0; i < stream.Length; i++)
