@@ -103,14 +103,14 @@ namespace ElvoNex.Tests
             Ui.Run(() => Call(frm, "btnCheckServer_Click"));
             var years = Field<ComboBox>(frm, "cbYears");
             Assert.True(Ui.Run(() => years.Enabled && Field<Control>(frm, "btnConfirm").Enabled));
-            Ui.Run(() => years.SelectedValue = "ElvoNex1403");
+            Ui.Run(() => years.SelectedValue = TestDatabase.Year);
             Ui.Post(() => Call(frm, "btnConfirm_Click"));
             Ui.Answer("سال مالي", DialogResult.OK);
 
             Ui.Wait(() => frm.DialogResult == DialogResult.OK);
             Settings.Default.Reload();
             Assert.Equal(TestDatabase.Server, Settings.Default.ServerAddress);
-            Assert.Equal("ElvoNex1403", Settings.Default.DefaultDatabase);
+            Assert.Equal(TestDatabase.Year, Settings.Default.DefaultDatabase);
         }
 
         [Fact]

@@ -15,15 +15,15 @@ namespace ElvoNex.EPM.Appointment
     {
         public static void GetAllIHIOTerminology()
         {
-            var Terminologys = MedicationTerminology.GetByTerminology("IHIO");
+            var terminologies = MedicationTerminology.GetByTerminology("IHIO");
             // When GetByTerminology returns null, these six lists are set to null rather than
             // emptied, but Puff and Turn below are still filled.
-            PublicInfo.Consumption = Terminologys?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIOConsumption).ToList();
-            PublicInfo.ConsumptionInstruction = Terminologys?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIOConsumptionInstruction).ToList();
-            PublicInfo.Drop = Terminologys?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIODropInEveryPeriod).ToList();
-            PublicInfo.NumberOdPeriod = Terminologys?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIONumberOfPeriod).ToList();
-            PublicInfo.Unit = Terminologys?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIOUnitInEveryPeriod).ToList();
-            PublicInfo.Route = Terminologys?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIORoute).ToList();
+            PublicInfo.Consumption = terminologies?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIOConsumption).ToList();
+            PublicInfo.ConsumptionInstruction = terminologies?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIOConsumptionInstruction).ToList();
+            PublicInfo.Drop = terminologies?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIODropInEveryPeriod).ToList();
+            PublicInfo.NumberOfPeriod = terminologies?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIONumberOfPeriod).ToList();
+            PublicInfo.Unit = terminologies?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIOUnitInEveryPeriod).ToList();
+            PublicInfo.Route = terminologies?.Where(x => x.Type == MedicationTerminology.TerminologyType.IHIORoute).ToList();
             // Puff and Turn are fixed here, not loaded. Term holds the count and Code is 100 plus
             // the count, e.g. Term "3" has Code "103".
             PublicInfo.Puff = new List<MedicationTerminology>()
@@ -64,9 +64,9 @@ namespace ElvoNex.EPM.Appointment
             Properties.Settings.Default.Reload();
             Pharmacy.Models.Connection.MakeManager(Properties.Settings.Default.ServerAddress);
         }
-        public static void ConnectManager(string ServerAddress)
+        public static void ConnectManager(string serverAddress)
         {
-            Pharmacy.Models.Connection.MakeManager(ServerAddress);
+            Pharmacy.Models.Connection.MakeManager(serverAddress);
         }
         public static bool TestConnection()
         {
@@ -120,13 +120,13 @@ namespace ElvoNex.EPM.Appointment
 
         public static void LoadDBSetting()
         {
-            var DBSetting = Setting.Load();
+            var dbSetting = Setting.Load();
             
             // A null load keeps the previous PublicInfo.DBSetting instead of clearing it.
-            if (DBSetting == null)
+            if (dbSetting == null)
                 return;
           
-            PublicInfo.DBSetting = DBSetting;
+            PublicInfo.DBSetting = dbSetting;
         }
     }
 }

@@ -33,8 +33,8 @@ namespace ElvoNex.EPM.Appointment.Others {
 		private CheckBox chAppointmentReceiptPrint;
 		private CheckBox chOrderedPrescriptionPrint;
 		private CheckBox chAppointmentReceiptDigitalCashPrint;
-		private XtraTabPage xtraTabPageIHIO;
 		private XtraTabPage xtraTabPageTamin;
+		private XtraTabPage xtraTabPageIHIO;
 		private XtraTabPage xtraTabPageArmy;
 		private XtraTabPage xtraTabPagePaper;
 		private GroupControl groupControlPaper;
@@ -52,7 +52,7 @@ namespace ElvoNex.EPM.Appointment.Others {
 		private Label label1;
 		private GroupControl groupControlArmy;
 		private TextBox txtArmyInactiveReason;
-		private CheckBox chIArmyActiveStatus;
+		private CheckBox chArmyActiveStatus;
 		private TextBox txtArmyUsername;
 		private Label label9;
 		private XtraTabPage xtraTabPageSettings;
@@ -127,13 +127,13 @@ namespace ElvoNex.EPM.Appointment.Others {
 			this.label6 = new System.Windows.Forms.Label();
 			this.label8 = new System.Windows.Forms.Label();
 			this.btnExit = new FontAwesome.Sharp.IconButton();
-			this.xtraTabPageIHIO = new DevExpress.XtraTab.XtraTabPage();
+			this.xtraTabPageTamin = new DevExpress.XtraTab.XtraTabPage();
 			this.groupControlTamin = new DevExpress.XtraEditors.GroupControl();
 			this.txtTaminInactiveReason = new System.Windows.Forms.TextBox();
 			this.chTaminActiveStatus = new System.Windows.Forms.CheckBox();
 			this.txtTaminUsername = new System.Windows.Forms.TextBox();
 			this.label1 = new System.Windows.Forms.Label();
-			this.xtraTabPageTamin = new DevExpress.XtraTab.XtraTabPage();
+			this.xtraTabPageIHIO = new DevExpress.XtraTab.XtraTabPage();
 			this.groupControlIHIO = new DevExpress.XtraEditors.GroupControl();
 			this.txtIHIOInactiveReason = new System.Windows.Forms.TextBox();
 			this.chIHIOActiveStatus = new System.Windows.Forms.CheckBox();
@@ -142,7 +142,7 @@ namespace ElvoNex.EPM.Appointment.Others {
 			this.xtraTabPageArmy = new DevExpress.XtraTab.XtraTabPage();
 			this.groupControlArmy = new DevExpress.XtraEditors.GroupControl();
 			this.txtArmyInactiveReason = new System.Windows.Forms.TextBox();
-			this.chIArmyActiveStatus = new System.Windows.Forms.CheckBox();
+			this.chArmyActiveStatus = new System.Windows.Forms.CheckBox();
 			this.txtArmyUsername = new System.Windows.Forms.TextBox();
 			this.label9 = new System.Windows.Forms.Label();
 			this.xtraTabPagePaper = new DevExpress.XtraTab.XtraTabPage();
@@ -165,10 +165,10 @@ namespace ElvoNex.EPM.Appointment.Others {
 			((System.ComponentModel.ISupportInitialize)(this.gcSupplementaryInsurance)).BeginInit();
 			this.gcSupplementaryInsurance.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.lbSupplementaryInsurance)).BeginInit();
-			this.xtraTabPageIHIO.SuspendLayout();
+			this.xtraTabPageTamin.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.groupControlTamin)).BeginInit();
 			this.groupControlTamin.SuspendLayout();
-			this.xtraTabPageTamin.SuspendLayout();
+			this.xtraTabPageIHIO.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.groupControlIHIO)).BeginInit();
 			this.groupControlIHIO.SuspendLayout();
 			this.xtraTabPageArmy.SuspendLayout();
@@ -645,7 +645,7 @@ namespace ElvoNex.EPM.Appointment.Others {
 			this.xtcSetting.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[]
 			{
 				this.xtraTabPageDatabaseSetting, this.xtraTabPagePrintSetting, this.xtraTabPageSettings,
-				this.xtraTabPageIHIO, this.xtraTabPageTamin, this.xtraTabPageArmy, this.xtraTabPagePaper
+				this.xtraTabPageTamin, this.xtraTabPageIHIO, this.xtraTabPageArmy, this.xtraTabPagePaper
 			});
 			// 
 			// xtraTabPageSettings
@@ -927,12 +927,12 @@ namespace ElvoNex.EPM.Appointment.Others {
 			this.btnExit.UseVisualStyleBackColor = false;
 			this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
 			// 
-			// xtraTabPageIHIO
+			// xtraTabPageTamin
 			// 
-			this.xtraTabPageIHIO.Controls.Add(this.groupControlTamin);
-			this.xtraTabPageIHIO.ImageOptions.Image = global::ElvoNex.EPM.Appointment.Properties.Resources.Tamin32;
-			this.xtraTabPageIHIO.Name = "xtraTabPageIHIO";
-			this.xtraTabPageIHIO.Size = new System.Drawing.Size(551, 560);
+			this.xtraTabPageTamin.Controls.Add(this.groupControlTamin);
+			this.xtraTabPageTamin.ImageOptions.Image = global::ElvoNex.EPM.Appointment.Properties.Resources.Tamin32;
+			this.xtraTabPageTamin.Name = "xtraTabPageTamin";
+			this.xtraTabPageTamin.Size = new System.Drawing.Size(551, 560);
 			// 
 			// groupControlTamin
 			// 
@@ -1009,12 +1009,12 @@ namespace ElvoNex.EPM.Appointment.Others {
 			this.label1.Text = "نام کاربری :";
 			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
-			// xtraTabPageTamin
+			// xtraTabPageIHIO
 			// 
-			this.xtraTabPageTamin.Controls.Add(this.groupControlIHIO);
-			this.xtraTabPageTamin.ImageOptions.Image = global::ElvoNex.EPM.Appointment.Properties.Resources.Salamat_321;
-			this.xtraTabPageTamin.Name = "xtraTabPageTamin";
-			this.xtraTabPageTamin.Size = new System.Drawing.Size(551, 560);
+			this.xtraTabPageIHIO.Controls.Add(this.groupControlIHIO);
+			this.xtraTabPageIHIO.ImageOptions.Image = global::ElvoNex.EPM.Appointment.Properties.Resources.Salamat_321;
+			this.xtraTabPageIHIO.Name = "xtraTabPageIHIO";
+			this.xtraTabPageIHIO.Size = new System.Drawing.Size(551, 560);
 			// 
 			// groupControlIHIO
 			// 
@@ -1106,7 +1106,7 @@ namespace ElvoNex.EPM.Appointment.Others {
 			this.groupControlArmy.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
 			this.groupControlArmy.CaptionLocation = DevExpress.Utils.Locations.Top;
 			this.groupControlArmy.Controls.Add(this.txtArmyInactiveReason);
-			this.groupControlArmy.Controls.Add(this.chIArmyActiveStatus);
+			this.groupControlArmy.Controls.Add(this.chArmyActiveStatus);
 			this.groupControlArmy.Controls.Add(this.txtArmyUsername);
 			this.groupControlArmy.Controls.Add(this.label9);
 			this.groupControlArmy.Location = new System.Drawing.Point(25, 35);
@@ -1131,22 +1131,22 @@ namespace ElvoNex.EPM.Appointment.Others {
 			this.txtArmyInactiveReason.Size = new System.Drawing.Size(475, 85);
 			this.txtArmyInactiveReason.TabIndex = 8;
 			// 
-			// chIArmyActiveStatus
+			// chArmyActiveStatus
 			// 
-			this.chIArmyActiveStatus.AutoSize = true;
-			this.chIArmyActiveStatus.BackColor = System.Drawing.Color.Transparent;
-			this.chIArmyActiveStatus.Font = new System.Drawing.Font("IRAN Sans", 12.75F, System.Drawing.FontStyle.Bold,
+			this.chArmyActiveStatus.AutoSize = true;
+			this.chArmyActiveStatus.BackColor = System.Drawing.Color.Transparent;
+			this.chArmyActiveStatus.Font = new System.Drawing.Font("IRAN Sans", 12.75F, System.Drawing.FontStyle.Bold,
 				System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-			this.chIArmyActiveStatus.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))),
+			this.chArmyActiveStatus.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))),
 				((int)(((byte)(64)))));
-			this.chIArmyActiveStatus.Location = new System.Drawing.Point(372, 94);
-			this.chIArmyActiveStatus.Name = "chIArmyActiveStatus";
-			this.chIArmyActiveStatus.Size = new System.Drawing.Size(129, 30);
-			this.chIArmyActiveStatus.TabIndex = 7;
-			this.chIArmyActiveStatus.Text = "غیرفعال به علت :";
-			this.chIArmyActiveStatus.UseVisualStyleBackColor = false;
-			this.chIArmyActiveStatus.CheckedChanged += new System.EventHandler(this.chArmyActiveStatus_CheckedChanged);
-			this.chIArmyActiveStatus.Click += new System.EventHandler(this.chArmyActiveStatus_CheckedChanged);
+			this.chArmyActiveStatus.Location = new System.Drawing.Point(372, 94);
+			this.chArmyActiveStatus.Name = "chArmyActiveStatus";
+			this.chArmyActiveStatus.Size = new System.Drawing.Size(129, 30);
+			this.chArmyActiveStatus.TabIndex = 7;
+			this.chArmyActiveStatus.Text = "غیرفعال به علت :";
+			this.chArmyActiveStatus.UseVisualStyleBackColor = false;
+			this.chArmyActiveStatus.CheckedChanged += new System.EventHandler(this.chArmyActiveStatus_CheckedChanged);
+			this.chArmyActiveStatus.Click += new System.EventHandler(this.chArmyActiveStatus_CheckedChanged);
 			// 
 			// txtArmyUsername
 			// 
@@ -1260,11 +1260,11 @@ namespace ElvoNex.EPM.Appointment.Others {
 			this.gcSupplementaryInsurance.ResumeLayout(false);
 			this.gcSupplementaryInsurance.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.lbSupplementaryInsurance)).EndInit();
-			this.xtraTabPageIHIO.ResumeLayout(false);
+			this.xtraTabPageTamin.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.groupControlTamin)).EndInit();
 			this.groupControlTamin.ResumeLayout(false);
 			this.groupControlTamin.PerformLayout();
-			this.xtraTabPageTamin.ResumeLayout(false);
+			this.xtraTabPageIHIO.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.groupControlIHIO)).EndInit();
 			this.groupControlIHIO.ResumeLayout(false);
 			this.groupControlIHIO.PerformLayout();

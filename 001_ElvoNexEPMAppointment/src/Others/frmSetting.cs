@@ -40,9 +40,9 @@ namespace ElvoNex.EPM.Appointment.Others {
 			if (years.Count != 1) {
 				// This Select renames the year objects in place and leaves out the current
 				// default, so the combo offers only the other years.
-				years.Select(delegate(ElvoNex.Pharmacy.Models.Manager.Year db) {
-					db.Name = db.Name.CorrectFarsi();
-					return db;
+				years.Select(delegate(ElvoNex.Pharmacy.Models.Manager.Year year) {
+					year.Name = year.Name.CorrectFarsi();
+					return year;
 				}).Where(x => !x.Code.Equals(Settings.Default.DefaultDatabase)).ToList()
 					.SetBinding(this.cbYears, "Code", "Name");
 			} else {
@@ -58,15 +58,15 @@ namespace ElvoNex.EPM.Appointment.Others {
 					? new PrinterSettings()
 					: Settings.Default.PrintSetting.Base64To<PrinterSettings>());
 				this.lPrinterName.Text = this.PrintDialog.PrinterSettings.PrinterName;
-				string text = this.PrintDialog.PrinterSettings.DefaultPageSettings.Landscape ? "Landscape" : "Portrait";
-				this.lPageSize.Text = this.PrintDialog.PrinterSettings.DefaultPageSettings.PaperSize.Kind + "  " + text;
+				string orientation = this.PrintDialog.PrinterSettings.DefaultPageSettings.Landscape ? "Landscape" : "Portrait";
+				this.lPageSize.Text = this.PrintDialog.PrinterSettings.DefaultPageSettings.PaperSize.Kind + "  " + orientation;
 			}
 
 			this.chIHIOActiveStatus.Checked = Settings.Default.IHIOActiveStatus;
 			this.txtIHIOInactiveReason.Text = Settings.Default.IHIOInactiveReason;
 			this.chTaminActiveStatus.Checked = Settings.Default.TaminActiveStatus;
 			this.txtTaminInactiveReason.Text = Settings.Default.TaminInactiveReason;
-			this.chIArmyActiveStatus.Checked = Settings.Default.ArmyActiveStatus;
+			this.chArmyActiveStatus.Checked = Settings.Default.ArmyActiveStatus;
 			this.txtArmyInactiveReason.Text = Settings.Default.ArmyInactiveReason;
 			this.chPaperActiveStatus.Checked = Settings.Default.PaperActiveStatus;
 			this.txtPaperInactiveReason.Text = Settings.Default.PaperInactiveReason;
@@ -115,17 +115,17 @@ namespace ElvoNex.EPM.Appointment.Others {
 				// The whole program exits, so the newly saved database is used from the next
 				// start.
 				Environment.Exit(0);
-			} catch (Exception e2) {
+			} catch (Exception ex) {
 				base.StopWaiting();
 				// The inner exception's message is shown when there is one, because it usually
 				// names the actual connection error.
-				string str = (e2.InnerException != null) ? e2.InnerException.Message : e2.Message;
+				string errorMessage = (ex.InnerException != null) ? ex.InnerException.Message : ex.Message;
 				MessageBox.Show(
 					new Form {
 						TopMost = true
 					},
 					"خطا در اتصال به سال مالي انتخاب شده " + Environment.NewLine + " " + Environment.NewLine + " " +
-					str, "سال مالي", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					errorMessage, "سال مالي", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				Manager.ConnectDefault();
 				this.cbYears.Focus();
 			}
@@ -139,11 +139,11 @@ namespace ElvoNex.EPM.Appointment.Others {
 			try {
 				if (this.PrintDialog.ShowDialog(this) == DialogResult.OK) {
 					this.lPrinterName.Text = this.PrintDialog.PrinterSettings.PrinterName;
-					string text = this.PrintDialog.PrinterSettings.DefaultPageSettings.Landscape
+					string orientation = this.PrintDialog.PrinterSettings.DefaultPageSettings.Landscape
 						? "Landscape"
 						: "Portrait";
 					this.lPageSize.Text = this.PrintDialog.PrinterSettings.DefaultPageSettings.PaperSize.Kind + "  " +
-					                      text;
+					                      orientation;
 				}
 			} catch (Exception ex) {
 				MessageBox.Show("خطا در انتخاب پرینتر ، درایور پرینتر انتخاب شده به درستی نصب نشده است",
@@ -167,7 +167,7 @@ namespace ElvoNex.EPM.Appointment.Others {
 			Settings.Default.IHIOInactiveReason = this.txtIHIOInactiveReason.Text;
 			Settings.Default.TaminActiveStatus = this.chTaminActiveStatus.Checked;
 			Settings.Default.TaminInactiveReason = this.txtTaminInactiveReason.Text;
-			Settings.Default.ArmyActiveStatus = this.chIArmyActiveStatus.Checked;
+			Settings.Default.ArmyActiveStatus = this.chArmyActiveStatus.Checked;
 			Settings.Default.ArmyInactiveReason = this.txtArmyInactiveReason.Text;
 			Settings.Default.PaperActiveStatus = this.chPaperActiveStatus.Checked;
 			Settings.Default.PaperInactiveReason = this.txtPaperInactiveReason.Text;
@@ -200,7 +200,7 @@ namespace ElvoNex.EPM.Appointment.Others {
 		/// The reason box is editable only while its checkbox is checked. Designer wiring calls
 		/// this on both Click and CheckedChanged, so it must stay repeatable.
 		/// </summary>
-		private void checkCotrol(CheckBox check, TextBox txt) {
+		private void checkControl(CheckBox check, TextBox txt) {
 			txt.Enabled = check.Checked;
 			if (!check.Checked) {
 				return;
@@ -211,19 +211,19 @@ namespace ElvoNex.EPM.Appointment.Others {
 		}
 
 		private void chIHIOActiveStatus_CheckedChanged(object sender, EventArgs e) {
-			this.checkCotrol(sender as CheckBox, this.txtIHIOInactiveReason);
+			this.checkControl(sender as CheckBox, this.txtIHIOInactiveReason);
 		}
 
 		private void chTaminActiveStatus_CheckedChanged(object sender, EventArgs e) {
-			this.checkCotrol(sender as CheckBox, this.txtTaminInactiveReason);
+			this.checkControl(sender as CheckBox, this.txtTaminInactiveReason);
 		}
 
 		private void chArmyActiveStatus_CheckedChanged(object sender, EventArgs e) {
-			this.checkCotrol(sender as CheckBox, this.txtArmyInactiveReason);
+			this.checkControl(sender as CheckBox, this.txtArmyInactiveReason);
 		}
 
 		private void chPaperActiveStatus_CheckedChanged(object sender, EventArgs e) {
-			this.checkCotrol(sender as CheckBox, this.txtPaperInactiveReason);
+			this.checkControl(sender as CheckBox, this.txtPaperInactiveReason);
 		}
 
 		private void txtIdleTimeout_KeyPress(object sender, KeyPressEventArgs e) {
@@ -241,7 +241,7 @@ namespace ElvoNex.EPM.Appointment.Others {
 		private void btnAddInsurance_Click(object sender, EventArgs e) {
 			string name = this.txtInsuranceName.Text.Trim();
 			// Only the same whole name counts as already added; an empty name is never added.
-			if (name.Length > 0 && this.lbSupplementaryInsurance.FindStringExact(name) == -1) {
+			if (name.Length > 0 && this.lbSupplementaryInsurance.FindStringExact(name) == ListBox.NoMatches) {
 				this.lbSupplementaryInsurance.Items.Add(name);
 				this.txtInsuranceName.Clear();
 				this.txtInsuranceName.Focus();

@@ -16,7 +16,7 @@ namespace ElvoNex.EPM.Appointment.PubliClass
         public static List<MedicationTerminology> Consumption;
         public static List<MedicationTerminology> ConsumptionInstruction;
         public static List<MedicationTerminology> Drop;
-        public static List<MedicationTerminology> NumberOdPeriod;
+        public static List<MedicationTerminology> NumberOfPeriod;
         public static List<MedicationTerminology> Unit;
         public static List<MedicationTerminology> Route;
         public static List<MedicationTerminology> Puff;
