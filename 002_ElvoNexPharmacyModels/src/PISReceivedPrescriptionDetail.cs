@@ -18,45 +18,45 @@ namespace ElvoNex.Pharmacy.Models
             Id = Guid.NewGuid();
         }
 
-        [EditActionAttribute(EditAction.Insert)]
-        [PrimaryKeyAttribute]
+        [EditAction(EditAction.Insert)]
+        [PrimaryKey]
         public Guid Id { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
-        [KeyAttribute]
-        [ForeignKeyAttribute("PISPrescription")]
+        [EditAction(EditAction.Insert)]
+        [Key]
+        [ForeignKey("PISPrescription")]
         public Guid PrescriptionId { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string Term { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string eRxCode { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string FDOCode { get; set; }
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string FrequencyCode { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string RouteCode { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string ShapeCode { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string Description { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
-        public Double TotalNumber { get; set; }
+        [EditAction(EditAction.Insert)]
+        public double TotalNumber { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string PatientInstruction { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string SiteCode { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string SiteTerm { get; set; }
         
         public List<PISReceivedPrescriptionDetailIngredients> Ingredients { get; set; }

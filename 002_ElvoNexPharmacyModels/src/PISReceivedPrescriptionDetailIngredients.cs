@@ -17,44 +17,44 @@ namespace ElvoNex.Pharmacy.Models
             Id = Guid.NewGuid();
         }
 
-        [EditActionAttribute(EditAction.Insert)]
-        [PrimaryKeyAttribute]
+        [EditAction(EditAction.Insert)]
+        [PrimaryKey]
         public Guid Id { get; set; }
 
         /// <summary>
         /// PISReceivedPrescriptionDetail.Save fills this with the owning detail's Id and overwrites
         /// any value set earlier.
         /// </summary>
-        [EditActionAttribute(EditAction.Insert)]
-        [KeyAttribute]
-        [ForeignKeyAttribute("PISPrescription")]
+        [EditAction(EditAction.Insert)]
+        [Key]
+        [ForeignKey("PISPrescription")]
         public Guid PrescriptionDetailId { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string eRxCode { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string FDOCode { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string Term { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
-        public Double Amount { get; set; }
+        [EditAction(EditAction.Insert)]
+        public double Amount { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string AmountUnit { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
-        public Double AmountMax { get; set; }
+        [EditAction(EditAction.Insert)]
+        public double AmountMax { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string AmountMaxUnit { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string RoleCode { get; set; }
 
-        [EditActionAttribute(EditAction.Insert)]
+        [EditAction(EditAction.Insert)]
         public string RoleTerm { get; set; }
 
         public PISReceivedPrescriptionDetail PISReceivedPrescriptionDetail { get; set; }
@@ -64,9 +64,9 @@ namespace ElvoNex.Pharmacy.Models
         /// The whole list is inserted in one call within Transactions.Current. No Ids or keys are
         /// assigned here.
         /// </summary>
-        public static void Save(List<PISReceivedPrescriptionDetailIngredients> ingredient)
+        public static void Save(List<PISReceivedPrescriptionDetailIngredients> ingredients)
         {
-            Transactions.Current.InsertRange(ingredient);
+            Transactions.Current.InsertRange(ingredients);
         }
     }
 }

@@ -42,7 +42,7 @@ namespace ElvoNex.Pharmacy.Models
         /// A PageSize of 5 limits each call to at most five Unsent rows. Rows stay Unsent, and can
         /// be returned again, until their Status is changed and saved.
         /// </summary>
-        public static List<PISSenderPrescription> GetUnset()
+        public static List<PISSenderPrescription> GetUnsent()
         {
             var trans = new SelectTransaction<PISSenderPrescription>()
                 .AddFilter(x => x.Status, PISSenderPrescription.SenderPrescriptionStatus.Unsent);
@@ -66,10 +66,8 @@ namespace ElvoNex.Pharmacy.Models
             // page.
             trans.Entities.ToList().ForEach(x =>
             {
-                var r = new List<SqlParameter>();
-                r.Add(new SqlParameter("@PrescriptionId", x.PrescriptionId));
                 Transactions.Current.Fetch<PISPyramidPrescription, PISPyramidPrescriptionDetail>("PISCheckPrescription",
-                    System.Data.CommandType.StoredProcedure, r.ToArray());
+                    System.Data.CommandType.StoredProcedure, new SqlParameter("@PrescriptionId", x.PrescriptionId));
             });
         }
 

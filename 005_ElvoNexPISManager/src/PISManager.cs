@@ -677,7 +677,7 @@ namespace ElvoNex.PIS.Manager
         /// </summary>
         public void SendPrescription()
         {
-            List<PISSenderPrescription> prescriptList = PISSenderPrescription.GetUnset();
+            List<PISSenderPrescription> prescriptList = PISSenderPrescription.GetUnsent();
             if (prescriptList.Any())
             {
                 prescriptList.ForEach(pres =>
