@@ -120,14 +120,14 @@ namespace ElvoNex.Tests
             SetSalamat();
             Set("HIO_TokenRequest", "1", "HIO_WaitingStatus", "1");
 
-            SalamatInsuranceManager.Current.CheckRerquest();
+            SalamatInsuranceManager.Current.CheckRequest();
             Assert.Equal("TOKEN-55-user1", Value("HIO_TokenId"));
             Assert.Equal("0", Value("HIO_TokenRequest"));
             Assert.Equal("0", Value("HIO_WaitingStatus"));
 
             Set("HIO_Password", "", "HIO_TokenRequest", "1");
             QueueSalamat("(1, 7, 0)");
-            SalamatInsuranceManager.Current.CheckRerquest();
+            SalamatInsuranceManager.Current.CheckRequest();
             Assert.Equal("", Value("HIO_TokenId"));
             Assert.Equal(0, TestDatabase.Execute("SELECT SendStatus FROM SalamatInsurancePrescriptions WHERE Id = 1"));
         }
@@ -140,10 +140,10 @@ namespace ElvoNex.Tests
             Set("HIO_WS_PrescriptionManagementService", "http://127.0.0.1:1/PrescriptionManagementService");
             QueueSalamat("(1, 99, 0), (2, 7, 0), (3, 8, 0), (4, 7, 1)");
 
-            SalamatInsuranceManager.Current.CheckRerquest();
+            SalamatInsuranceManager.Current.CheckRequest();
             SetSalamat();
             TestDatabase.Execute("INSERT INTO SalamatInsurancePrescriptions (Id, PrescriptionId, SendStatus) VALUES (5, 7, 0)");
-            SalamatInsuranceManager.Current.CheckRerquest();
+            SalamatInsuranceManager.Current.CheckRequest();
 
             Assert.Equal("1|100007|Received", TestDatabase.Execute("SELECT CONCAT_WS('|', SendStatus, ResultId, ErrorMessage) FROM SalamatInsurancePrescriptions WHERE Id = 2"));
             Assert.Equal("2|-2|Invalid prescription", TestDatabase.Execute("SELECT CONCAT_WS('|', SendStatus, ErrorCode, ErrorMessage) FROM SalamatInsurancePrescriptions WHERE Id = 3"));

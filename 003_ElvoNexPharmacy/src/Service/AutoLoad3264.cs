@@ -19,9 +19,9 @@ namespace ElvoNex.Pharmacy.Service
             System.Diagnostics.EventLog.WriteEntry("ElvoNexPharmacyService", $"ExecutableFolder = {executableFolder}", System.Diagnostics.EventLogEntryType.Information, 8899);
             AppDomain.CurrentDomain.AssemblyResolve += (_, e) =>
             {
-                var requestingAssemblyName = new AssemblyName(e.Name);
+                var requestedAssemblyName = new AssemblyName(e.Name);
 
-                if (string.Compare(assemblyName, requestingAssemblyName.Name, StringComparison.OrdinalIgnoreCase) == 0)
+                if (string.Compare(assemblyName, requestedAssemblyName.Name, StringComparison.OrdinalIgnoreCase) == 0)
                 {
                     // IntPtr.Size is 4 only in a 32-bit process, so the suffix follows the process
                     // and not the OS.

@@ -256,7 +256,7 @@ namespace ElvoNex.Pharmacy.Service
 			{
 				while (true)
 				{
-					SalamatInsuranceManager.Current.CheckRerquest();
+					SalamatInsuranceManager.Current.CheckRequest();
 					Thread.Sleep(20000);
 				}
 			}

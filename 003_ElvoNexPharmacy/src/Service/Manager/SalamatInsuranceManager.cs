@@ -50,31 +50,31 @@ namespace ElvoNex.Pharmacy.Service.Manager
             SalamatPrescriptionDic = new Dictionary<long, PESTEDTOPrescriptionInfo>();
         }
 
-        public void CheckRerquest()
+        public void CheckRequest()
         {
             long id = 0;
             try
             {
                 // Each Single below throws if its setting is missing or duplicated. The catch then
                 // logs 1402 and nothing is sent this round.
-                var lst = GeneralSetting.GetByParameter("HIO_");
-                if (lst.Count > 0)
+                var settings = GeneralSetting.GetByParameter("HIO_");
+                if (settings.Count > 0)
                 {
                     SalamatSetting = new SalamatInsuranceSetting
                     {
-                        MedicalNo = lst.Single(x => x.Parameter == "HIO_NezamNo").Value,
-                        UserId = lst.Single(x => x.Parameter == "HIO_UserId").Value,
-                        Password = lst.Single(x => x.Parameter == "HIO_Password").Value,
-                        TerminalId = int.Parse(lst.Single(x => x.Parameter == "HIO_TerminalId").Value.ToString()),
-                        AuthenticationServiceAddress = lst.Single(x => x.Parameter == "HIO_WS_AuthenticationService").Value,
-                        PrescriptionManagementServiceAddress = lst.Single(x => x.Parameter == "HIO_WS_PrescriptionManagementService").Value,
-                        TokenId = lst.Any(x => x.Parameter == "HIO_TokenId" && !string.IsNullOrEmpty(x.Value)) ? lst.Single(x => x.Parameter == "HIO_TokenId").Value : string.Empty,
+                        MedicalNo = settings.Single(x => x.Parameter == "HIO_NezamNo").Value,
+                        UserId = settings.Single(x => x.Parameter == "HIO_UserId").Value,
+                        Password = settings.Single(x => x.Parameter == "HIO_Password").Value,
+                        TerminalId = int.Parse(settings.Single(x => x.Parameter == "HIO_TerminalId").Value.ToString()),
+                        AuthenticationServiceAddress = settings.Single(x => x.Parameter == "HIO_WS_AuthenticationService").Value,
+                        PrescriptionManagementServiceAddress = settings.Single(x => x.Parameter == "HIO_WS_PrescriptionManagementService").Value,
+                        TokenId = settings.Any(x => x.Parameter == "HIO_TokenId" && !string.IsNullOrEmpty(x.Value)) ? settings.Single(x => x.Parameter == "HIO_TokenId").Value : string.Empty,
                     };
-                    // GetSalamaInsuranceToken stores the new token in the settings and in
+                    // GetSalamatInsuranceToken stores the new token in the settings and in
                     // SalamatSetting.TokenId, so this round already sends with it.
-                    if (lst.Any(x => x.Parameter == "HIO_TokenRequest" && x.Value == "1") || string.IsNullOrEmpty(SalamatSetting.TokenId))
+                    if (settings.Any(x => x.Parameter == "HIO_TokenRequest" && x.Value == "1") || string.IsNullOrEmpty(SalamatSetting.TokenId))
                     {
-                        GetSalamaInsuranceToken();
+                        GetSalamatInsuranceToken();
                     }
                     Thread.Sleep(10000);
                     // Without a token nothing is sent; the rows wait for a round that has one.
@@ -99,7 +99,7 @@ namespace ElvoNex.Pharmacy.Service.Manager
             try
             {
                 SelectTransaction<SalamatInsurancePrescriptions> select = new SelectTransaction<SalamatInsurancePrescriptions>();
-                select.AddFilter(c => c.SendStatus, 0, SearchOperators.Equal);
+                select.AddFilter(c => c.SendStatus, PrescriptionStatus.NotSent, SearchOperators.Equal);
                 select.Fetch();
                 // Reset on every call. Only keys that got a service response are added below.
                 SalamatInsuranceDeletedItem = new List<long>();
@@ -189,14 +189,14 @@ namespace ElvoNex.Pharmacy.Service.Manager
         /// Stores a new token in HIO_TokenId. If getToken fails, the token is cleared, so the next
         /// round requests one again.
         /// </summary>
-        public void GetSalamaInsuranceToken()
+        public void GetSalamatInsuranceToken()
         {
             try
             {
                 AuthenticationService.AuthenticationService authService = new AuthenticationService.AuthenticationService();
                 authService.Url = SalamatSetting.AuthenticationServiceAddress;
                 GeneralSetting.InsertOrUpdate("HIO_TokenId", SalamatSetting.TokenId =
-                    authService.getToken(Convert.ToInt32(SalamatSetting.TerminalId), true, SalamatSetting.UserId, SalamatSetting.Password));
+                    authService.getToken(SalamatSetting.TerminalId, true, SalamatSetting.UserId, SalamatSetting.Password));
 
                 EventLog.WriteEntry(ServiceName, "Get Salamat Token ID Successed  : ", EventLogEntryType.Information, 1406);
                 return;

@@ -26,11 +26,11 @@ namespace ElvoNex.Pharmacy.Service.Manager
         /// </summary>
         public void GetDrugCoding()
         {
-            var i = 1;
+            var page = 1;
             while (true)
             {
-                var service = ElvoNexSyncService.GetDrugCoding(i);
-                var codings = service.DrugCodings.Select(d => new DrugCoding
+                var codingPage = ElvoNexSyncService.GetDrugCoding(page);
+                var codings = codingPage.DrugCodings.Select(d => new DrugCoding
                 {
                     Id = d.Id,
                     IRCCode = d.IRCCode,
@@ -46,11 +46,11 @@ namespace ElvoNex.Pharmacy.Service.Manager
                 }).ToList();
                 if (!codings.Any())
                     break;
-                if (i == 1)
+                if (page == 1)
                 {
                     DrugCoding.DeleteAll();
                 }
-                ++i;
+                ++page;
                 DrugCoding.Save(codings);
             }
         }

@@ -37,7 +37,7 @@ namespace ElvoNex.Pharmacy.Service.Manager
                 // outside 0–3 fall to default. None and unknown values never call SetStopWaiting,
                 // so the flag is left as it is.
                 var decision
-                    = (Status)Convert.ToInt32(settings.Single(x => x.Parameter == "" + "UPD_UpdateDrugRequest").Value);
+                    = (Status)Convert.ToInt32(settings.Single(x => x.Parameter == "UPD_UpdateDrugRequest").Value);
                 switch (decision)
                 {
                     case Status.None:
@@ -91,17 +91,17 @@ namespace ElvoNex.Pharmacy.Service.Manager
                     {
                         // Existing organizations whose applied update time differs from the
                         // service's LastUpdate.
-                        var ResultOrganizations = serviceOrg.Where(srv => currentOrg.Any(curr => curr.Id == srv.Id
+                        var changedOrganizations = serviceOrg.Where(srv => currentOrg.Any(curr => curr.Id == srv.Id
                         && !DateTime.Equals(curr.LastUpdateApplied, srv.LastUpdate))).ToList();
 
-                        var ResultNewOrganizations = serviceOrg.Where(srv => !currentOrg.Any(curr => curr.Id == srv.Id)).ToList();
+                        var newOrganizations = serviceOrg.Where(srv => !currentOrg.Any(curr => curr.Id == srv.Id)).ToList();
 
-                        if (ResultOrganizations.Count > 0)
+                        if (changedOrganizations.Count > 0)
                         {
-                            InsuranceOrganizations.UpdateAll(ResultOrganizations);
+                            InsuranceOrganizations.UpdateAll(changedOrganizations);
                         }
                         // Runs even when there are no new organizations.
-                        InsuranceOrganizations.Save(ResultNewOrganizations);
+                        InsuranceOrganizations.Save(newOrganizations);
                     }
                     else if (serviceOrg == null || serviceOrg.Count == 0)
                     {
