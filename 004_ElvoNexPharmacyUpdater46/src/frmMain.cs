@@ -207,9 +207,9 @@ namespace ElvoNex.Pharmacy.Updater._4._6
         /// default namespace, folder and file name joined by dots. FileMode.Create truncates any
         /// existing file.
         /// </summary>
-        private void writeFileStream(string streamPath, string path)
+        private void writeFileStream(string resourceName, string path)
         {
-            using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(streamPath))
+            using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName))
             using (FileStream file = new FileStream(path, FileMode.Create))
             {
                 for (int i = 0; i < stream.Length; i++)
