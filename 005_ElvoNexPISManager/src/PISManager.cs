@@ -91,10 +91,10 @@ namespace ElvoNex.PIS.Manager
                     hid = hid.Substring(2, hid.Length - 2);
                     switch (insuranceId)
                     {
-                        case (short)1:
+                        case 1:
                             idf = new DO_IDENTIFIER() { Assigner = "TAMIN", ID = hid, Issuer = "TAMIN", Type = "HID" };
                             break;
-                        case (short)2:
+                        case 2:
                             idf = new DO_IDENTIFIER() { Assigner = "IHIO", ID = hid, Issuer = "IHIO", Type = "HID" };
                             break;
                         default:
@@ -241,7 +241,7 @@ namespace ElvoNex.PIS.Manager
                                     SiteCode = presc.Site == null ? null : presc.Site.Coding.Coded_string,
                                     SiteTerm = presc.Site == null ? null : presc.Site.Coding.Value,
 
-                                    Ingredients = newIngredients == null ? null : newIngredients
+                                    Ingredients = newIngredients
                                 });
                             }
 
@@ -312,8 +312,8 @@ namespace ElvoNex.PIS.Manager
         public SendDispensedPrescriptionResult SendDispensedPrescription(decimal prescriptionId, Guid id)
         {
             SendDispensedPrescriptionResult result = new SendDispensedPrescriptionResult() { Id = id };
-            DispensedPrescriptionsMessageVO compiledScript = new DispensedPrescriptionsMessageVO();
-            compiledScript.Composition = new DispensedPrescriptionsCompositionVO();
+            DispensedPrescriptionsMessageVO dispensedMessage = new DispensedPrescriptionsMessageVO();
+            dispensedMessage.Composition = new DispensedPrescriptionsCompositionVO();
 
             try
             {
@@ -389,7 +389,7 @@ namespace ElvoNex.PIS.Manager
 
                     // The system and facility identifiers are fixed literals here and are not read
                     // from settings.
-                    compiledScript.MsgID = new MessageIdentifierVO()
+                    dispensedMessage.MsgID = new MessageIdentifierVO()
                     {
                         SystemID = new DO_IDENTIFIER()
                         {
@@ -410,7 +410,7 @@ namespace ElvoNex.PIS.Manager
                     };
                     // Identity fields come from the civil registry reply, while postal code,
                     // address and marital status come from the insurance inquiry.
-                    compiledScript.Person = new PersonInfoVO()
+                    dispensedMessage.Person = new PersonInfoVO()
                     {
                         NationalCode = iranPerson.NationalCode,
                         FirstName = iranPerson.FirstName,
@@ -436,19 +436,19 @@ namespace ElvoNex.PIS.Manager
                     // "Y/M/D" and "h:m:s", or the index reads throw.
                     string[] firstDate = prescription.AdmissionDateTime.ToShamsi(DateMode.date).Split('/');
                     string[] firstTime = prescription.AdmissionDateTime.ToShamsi(DateMode.time).Split(':');
-                    compiledScript.Composition.Admission = new AdmissionVO()
+                    dispensedMessage.Composition.Admission = new AdmissionVO()
                     {
                         AdmissionDate = new DO_DATE()
                         {
-                            Year = int.Parse(firstDate[0].ToString()),
-                            Month = int.Parse(firstDate[1].ToString()),
-                            Day = int.Parse(firstDate[2].ToString())
+                            Year = int.Parse(firstDate[0]),
+                            Month = int.Parse(firstDate[1]),
+                            Day = int.Parse(firstDate[2])
                         },
                         AdmissionTime = new DO_TIME()
                         {
-                            Hour = int.Parse(firstTime[0].ToString()),
-                            Minute = int.Parse(firstTime[1].ToString()),
-                            Second = int.Parse(firstTime[2].ToString())
+                            Hour = int.Parse(firstTime[0]),
+                            Minute = int.Parse(firstTime[1]),
+                            Second = int.Parse(firstTime[2])
                         },
                         AdmissionType = new DO_CODED_TEXT()
                         {
@@ -473,7 +473,7 @@ namespace ElvoNex.PIS.Manager
 
                     // The box name is looked up in the cached InsuranceBoxes; a code missing from
                     // that list leaves the name empty.
-                    compiledScript.Composition.Insurance = new InsuranceVO()
+                    dispensedMessage.Composition.Insurance = new InsuranceVO()
                     {
                         Insurer = personInsurance.Insurer,
                         InsuranceBox = personInsurance.InsurerBox == null ?
@@ -501,7 +501,7 @@ namespace ElvoNex.PIS.Manager
                         }
                     };
 
-                    compiledScript.Composition.DispensedPrescriptions = new DispensedPrescriptionsVO()
+                    dispensedMessage.Composition.DispensedPrescriptions = new DispensedPrescriptionsVO()
                     {
                         PharmacyTechnicalCost = new DO_QUANTITY()
                         {
@@ -538,15 +538,15 @@ namespace ElvoNex.PIS.Manager
 
                         DateDispense = new DO_DATE()
                         {
-                            Year = int.Parse(firstDate[0].ToString()),
-                            Month = int.Parse(firstDate[1].ToString()),
-                            Day = int.Parse(firstDate[2].ToString())
+                            Year = int.Parse(firstDate[0]),
+                            Month = int.Parse(firstDate[1]),
+                            Day = int.Parse(firstDate[2])
                         },
                         TimeDispense = new DO_TIME()
                         {
-                            Hour = int.Parse(firstTime[0].ToString()),
-                            Minute = int.Parse(firstTime[1].ToString()),
-                            Second = int.Parse(firstTime[2].ToString())
+                            Hour = int.Parse(firstTime[0]),
+                            Minute = int.Parse(firstTime[1]),
+                            Second = int.Parse(firstTime[2])
                         },
                         TotalCost = new DO_QUANTITY()
                         {
@@ -570,20 +570,20 @@ namespace ElvoNex.PIS.Manager
                             if (replacePD != null)
                                 replaceMed = FillMedicationDispensedVO(replacePD);
 
-                            MedicationDispensedVO curPD = FillMedicationDispensedVO(pd);
-                            curPD.ReplaceMedication = replaceMed;
-                            medicationList.Add(curPD);
+                            MedicationDispensedVO currentMed = FillMedicationDispensedVO(pd);
+                            currentMed.ReplaceMedication = replaceMed;
+                            medicationList.Add(currentMed);
                         }
                     }
-                    compiledScript.Composition.DispensedPrescriptions.MedicationDispensed = medicationList.ToArray();
+                    dispensedMessage.Composition.DispensedPrescriptions.MedicationDispensed = medicationList.ToArray();
 
                     // The message is validated locally first and is sent only when validation
                     // returns no error.
-                    ValidationResultVO validationResult = _sdk.SepasValidator(compiledScript, null);
+                    ValidationResultVO validationResult = _sdk.SepasValidator(dispensedMessage, null);
 
                     if (string.IsNullOrEmpty(validationResult.ErrorMessage))
                     {
-                        ResultVO sendResult = _sdk.SaveDispensedPrescription(compiledScript);
+                        ResultVO sendResult = _sdk.SaveDispensedPrescription(dispensedMessage);
                         result.MessageUId = sendResult.MessageUID;
                         result.CompositionUID = sendResult.CompositionUID;
                         result.PatientUID = sendResult.patientUID;
@@ -616,10 +616,10 @@ namespace ElvoNex.PIS.Manager
         /// </summary>
         public MedicationDispensedVO FillMedicationDispensedVO(PISPyramidPrescriptionDetail pd)
         {
-            DrugInfoVO modat = null;
+            DrugInfoVO drugInfo = null;
             try
             {
-                modat = _sdk.GetDrugInfoByIRC(pd.IRC);
+                drugInfo = _sdk.GetDrugInfoByIRC(pd.IRC);
             }
             catch (Exception ex)
             {
@@ -630,8 +630,8 @@ namespace ElvoNex.PIS.Manager
             {
                 ProductCode = new DO_CODED_TEXT()
                 {
-                    Coded_string = modat != null ? modat.IRC.Coded_string : pd.IRC,
-                    Value = modat != null ? modat.DrugGenericName : pd.Name,
+                    Coded_string = drugInfo != null ? drugInfo.IRC.Coded_string : pd.IRC,
+                    Value = drugInfo != null ? drugInfo.DrugGenericName : pd.Name,
                     Terminology_id = "IRC"
                 },
                 TotalNumber = new DO_QUANTITY()
@@ -809,7 +809,7 @@ namespace ElvoNex.PIS.Manager
                   Term = srv.Term,
                   PersianMeaning = srv.PersianMeaning,
                   TerminologyId = srv.TerminologyId,
-                  Type = (MedicationTerminology.TerminologyType)Enum.Parse(typeof(MedicationTerminology.TerminologyType), Convert.ToInt32(srv.Type).ToString())
+                  Type = (MedicationTerminology.TerminologyType)Enum.Parse(typeof(MedicationTerminology.TerminologyType), srv.Type.ToString())
               }).ToList();
 
             var localList = MedicationTerminology.GetAll();
