@@ -106,7 +106,7 @@ namespace System.ServiceProcess
     public class ServiceController
     {
         private Process _started;
-        private int _stopping;
+        private int _stoppingProcessId;
 
         public ServiceController(string name)
         {
@@ -124,7 +124,7 @@ namespace System.ServiceProcess
             {
                 if (Services.Runs(Services.ProcessId(ServiceName)))
                     return ServiceControllerStatus.Running;
-                if (Services.Runs(_stopping))
+                if (Services.Runs(_stoppingProcessId))
                     return ServiceControllerStatus.StopPending;
                 return _started != null && !_started.HasExited ? ServiceControllerStatus.StartPending : ServiceControllerStatus.Stopped;
             }
@@ -153,7 +153,7 @@ namespace System.ServiceProcess
 
         public void Stop()
         {
-            _stopping = Services.ProcessId(ServiceName);
+            _stoppingProcessId = Services.ProcessId(ServiceName);
             using (var key = Services.Open(ServiceName, true))
                 key?.DeleteValue("ProcessId", false);
         }
